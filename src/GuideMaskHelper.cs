@@ -1,0 +1,111 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GuideMaskHelper : MonoBehaviour
+{
+    Transform _target;
+    Vector2 _refRes = Vector2.zero;
+    Vector3 _tarPos = Vector3.zero;
+    RectTransform _topRect;
+    RectTransform _buttomRect;
+    RectTransform _leftRect;
+    RectTransform _rightRect;
+    RectTransform _clickRect;
+    Camera _uiCam;
+    Transform _finger;
+    RectTransform _guideCanRect;
+    Vector2 _offsetPos = Vector2.zero;
+    Vector2 _offsetSize = Vector2.zero;
+
+    /// <summary>
+    /// SetArgs and SetMasks must be called before SetTarget, because every field below is used
+    /// without a null check.
+    /// </summary>
+    void LateUpdate()
+    {
+        if (null == _target)
+        {
+            return;
+        }
+
+        //computer anchorPos
+        _tarPos = _target.position;
+        Vector3 temPos1 = _tarPos;
+        Vector3 scrPo1 = _uiCam.WorldToScreenPoint(temPos1);
+        RectTransform rt1 = _target.GetComponent<RectTransform>();
+        // Converts screen pixels into the CanvasScaler reference resolution. For example, x 960 on
+        // a 1920 wide screen with reference width 1280 gives 640.
+        float x = _refRes.x * scrPo1.x / Screen.width;
+        float y = _refRes.y * scrPo1.y / Screen.height;
+        Vector2 pos1 = new Vector2(Mathf.Ceil(x),Mathf.Ceil(y)) + _offsetPos;
+        // Uses the target's own rect size without screen scaling, plus the extra padding from
+        // SetOffset.
+        Vector2 size1 = new Vector2(Mathf.Ceil(rt1.rect.width), Mathf.Ceil(rt1.rect.height)) + _offsetSize;
+        _clickRect.anchoredPosition = pos1;
+        _clickRect.sizeDelta = size1;
+        //computer scale
+        float lWidth = pos1.x - size1.x / 2;
+        float rWidth = _refRes.x - (pos1.x + size1.x/2);
+        float topHeight = _refRes.y - (pos1.y + size1.y/2);
+        float buttomHeight = pos1.y - size1.y / 2;
+        _topRect.sizeDelta = new Vector2(0, topHeight);
+        _buttomRect.sizeDelta = new Vector2(0, buttomHeight);
+        _leftRect.sizeDelta = new Vector2(lWidth, size1.y);        
+        _rightRect.sizeDelta = new Vector2(rWidth, size1.y);
+        _leftRect.anchoredPosition = new Vector2(0,pos1.y);
+        _rightRect.anchoredPosition = new Vector2(0, pos1.y);
+        //computer finger pos  
+        _finger.localPosition = new Vector3(pos1.x - _refRes.x/2, pos1.y - _refRes.y/2, 1);
+    }
+
+    ///
+    /// set target
+    ///
+    public void SetTarget(Transform t)
+    {
+        _target = t;
+    }
+
+    /// <summary>
+    /// set offset
+    /// </summary>
+    /// <param name="posX"></param>
+    /// <param name="posY"></param>
+    /// <param name="sizeX"></param>
+    /// <param name="sizeY"></param>
+    public void SetOffset(float posX, float posY, float sizeX, float sizeY)
+    {
+        _offsetPos.x = posX;
+        _offsetPos.y = posY;
+        _offsetSize.x = sizeX;
+        _offsetSize.y = sizeY;
+    }
+    
+    ///
+    /// set args
+    ///
+    public void SetArgs(Camera uiCam, Transform finger, RectTransform guideCanRect)
+    {
+        _uiCam = uiCam;
+        _finger = finger;
+        _guideCanRect = guideCanRect;
+
+        // guideCanRect must carry a CanvasScaler, whose reference resolution defines every
+        // coordinate computed in LateUpdate.
+        CanvasScaler scaler = guideCanRect.GetComponent<CanvasScaler>();
+        _refRes.x = scaler.referenceResolution.x;
+        _refRes.y = scaler.referenceResolution.y;
+    }
+
+    ///
+    /// 设置四个遮罩
+    /// 
+    public void SetMasks(RectTransform top, RectTransform buttom, RectTransform left, RectTransform right, RectTransform click)
+    {
+        _topRect = top;
+        _buttomRect = buttom;
+        _leftRect = left;
+        _rightRect = right;
+        _clickRect = click;
+    }
+}

@@ -1,0 +1,106 @@
+// Stand-in for the engine's runtime services: Time (advanced by the player loop), Application
+// (folders set by the host, OpenURL recorded, logMessageReceived), Debug (standard output), Screen.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public static class Time
+    {
+        internal static float sTime, sDeltaTime, sUnscaledDeltaTime, sRealtime;
+        internal static int sFrameCount;
+        public static float time { get { return sTime; } }
+        public static float deltaTime { get { return sDeltaTime; } }
+        public static float unscaledDeltaTime { get { return sUnscaledDeltaTime; } }
+        public static float unscaledTime { get { return sRealtime; } }
+        public static float realtimeSinceStartup { get { return sRealtime; } }
+        public static int frameCount { get { return sFrameCount; } }
+        public static float fixedDeltaTime { get; set; } = 0.02f;
+        public static float timeScale { get; set; } = 1f;
+    }
+
+    public enum RuntimePlatform
+    {
+        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8,
+        Android = 11, LinuxPlayer = 13, LinuxEditor = 16,
+    }
+
+    public enum LogType { Error = 0, Assert = 1, Warning = 2, Log = 3, Exception = 4 }
+
+    public static class Application
+    {
+        public delegate void LogCallback(string condition, string stackTrace, LogType type);
+        public delegate void LowMemoryCallback();
+        public delegate void AdvertisingIdentifierCallback(string advertisingId, bool trackingEnabled, string errorMsg);
+
+        public static string dataPath { get; internal set; } = "";
+        public static string persistentDataPath { get; internal set; } = "";
+        public static string streamingAssetsPath { get; internal set; } = "";
+        public static string temporaryCachePath { get { return persistentDataPath; } }
+        public static RuntimePlatform platform { get; internal set; } = RuntimePlatform.LinuxPlayer;
+        public static bool isPlaying { get { return true; } }
+        public static bool isEditor { get { return platform == RuntimePlatform.WindowsEditor || platform == RuntimePlatform.OSXEditor || platform == RuntimePlatform.LinuxEditor; } }
+        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
+        public static string version { get; internal set; } = "1.0";
+        public static int targetFrameRate { get; set; } = -1;
+        public static bool runInBackground { get; set; }
+
+        /// <summary>The URLs opened, in order; nothing is launched.</summary>
+        internal static readonly List<string> sOpenedUrls = new List<string>();
+        public static void OpenURL(string url) { sOpenedUrls.Add(url); }
+        public static void Quit() { }
+
+        public static event LogCallback logMessageReceived;
+        public static event LowMemoryCallback lowMemory;
+
+        internal static void RaiseLog(string condition, string stackTrace, LogType type)
+        {
+            logMessageReceived?.Invoke(condition, stackTrace, type);
+        }
+        internal static void ResetEvents()
+        {
+            logMessageReceived = null;
+            lowMemory = null;
+        }
+    }
+
+    public static class Debug
+    {
+        static void Write(LogType type, string msg)
+        {
+            string stack = new System.Diagnostics.StackTrace(2, true).ToString();
+            Console.Out.WriteLine((type == LogType.Log ? "" : type + ": ") + msg);
+            Application.RaiseLog(msg, stack, type);
+        }
+        public static void Log(object message) { Write(LogType.Log, Str(message)); }
+        public static void LogFormat(string format, params object[] args) { Write(LogType.Log, string.Format(format, args)); }
+        public static void LogWarning(object message) { Write(LogType.Warning, Str(message)); }
+        public static void LogWarningFormat(string format, params object[] args) { Write(LogType.Warning, string.Format(format, args)); }
+        public static void LogError(object message) { Write(LogType.Error, Str(message)); }
+        public static void LogErrorFormat(string format, params object[] args) { Write(LogType.Error, string.Format(format, args)); }
+        public static void LogException(Exception e)
+        {
+            Console.Out.WriteLine("Exception: " + e);
+            Application.RaiseLog(e.GetType().Name + ": " + e.Message, e.StackTrace ?? "", LogType.Exception);
+        }
+        public static void Assert(bool condition, object message = null)
+        {
+            if (!condition) Write(LogType.Assert, message == null ? "Assertion failed" : Str(message));
+        }
+        static string Str(object o) { return o == null ? "Null" : o.ToString(); }
+    }
+
+    public static class Screen
+    {
+        public static int width { get; internal set; } = 960;
+        public static int height { get; internal set; } = 540;
+        public static bool fullScreen { get; set; }
+        public static float dpi { get { return 96f; } }
+        public static void SetResolution(int w, int h, bool full)
+        {
+            width = w;
+            height = h;
+            fullScreen = full;
+        }
+    }
+}

@@ -1921,7 +1921,8 @@ public class DelegateFactory
         public ImageCropper_ImageResizePolicy_Event(LuaFunction func) : base(func) { }
         public ImageCropper_ImageResizePolicy_Event(LuaFunction func, LuaTable self) : base(func, self) { }
         /// <summary>
-        /// Both ints are passed by ref, but only their current values are pushed to Lua.
+        /// Both ints are passed by ref: their current values go to Lua, and the two numbers the Lua
+        /// function returns become their new values.
         /// </summary>
         public void Call(ref System.Int32 param0, ref System.Int32 param1)
         {
@@ -1929,6 +1930,8 @@ public class DelegateFactory
                     func.PushSealed(param0);
                     func.PushSealed(param1);
                     func.PCall();
+                    param0 = (int)func.CheckNumber();
+                    param1 = (int)func.CheckNumber();
                     func.EndPCall();
         }
         
@@ -1939,6 +1942,8 @@ public class DelegateFactory
                     func.PushSealed(param0);
                     func.PushSealed(param1);
                     func.PCall();
+                    param0 = (int)func.CheckNumber();
+                    param1 = (int)func.CheckNumber();
                     func.EndPCall();
         }
     }

@@ -145,6 +145,8 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
+        public delegate void ReapplyDrivenProperties(RectTransform driven);
+
         public Vector2 anchorMin = new Vector2(0.5f, 0.5f);
         public Vector2 anchorMax = new Vector2(0.5f, 0.5f);
         public Vector2 pivot = new Vector2(0.5f, 0.5f);

@@ -164,6 +164,7 @@ namespace UnityEngine
             Time.sRealtime += dt;
             Time.sDeltaTime = dt * Time.timeScale;
             Time.sTime += Time.sDeltaTime;
+            Input.BeginFrame();
             FrameBegin?.Invoke();
 
             foreach (Behaviour b in Live())
@@ -182,6 +183,7 @@ namespace UnityEngine
             RunCoroutines(Coroutine.Phase.Update);
             Phase("LateUpdate");
             BeforeRender?.Invoke();
+            GUI.BeginFrame();
             Phase("OnGUI");
             RunCoroutines(Coroutine.Phase.EndOfFrame);
             EndOfFrameDestroys();

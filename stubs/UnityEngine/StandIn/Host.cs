@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine.StandIn
 {
-    public static class Host
+    public static partial class Host
     {
         public static void SetFolders(string dataPath, string persistentDataPath, string streamingAssetsPath)
         {
@@ -34,6 +34,7 @@ namespace UnityEngine.StandIn
         public static void Reset()
         {
             Engine.Reset();
+            Input.Reset();
             Application.ResetEvents();
             Application.sOpenedUrls.Clear();
             Application.platform = RuntimePlatform.LinuxPlayer;

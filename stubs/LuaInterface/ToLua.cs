@@ -262,6 +262,14 @@ namespace LuaInterface
             return (Delegate)CheckObject(L, pos, typeof(T));
         }
 
+        /// <summary>The count values from pos on, as C# values (the params argument of a method).</summary>
+        public static object[] ToParamsObject(IntPtr L, int pos, int count)
+        {
+            object[] args = new object[Math.Max(0, count)];
+            for (int i = 0; i < args.Length; i++) args[i] = ToObject(L, pos + i);
+            return args;
+        }
+
         public static byte[] CheckByteBuffer(IntPtr L, int pos) { return (byte[])CheckObject(L, pos, typeof(byte[])); }
         public static string[] CheckStringArray(IntPtr L, int pos) { return (string[])CheckObject(L, pos, typeof(string[])); }
 

@@ -20,9 +20,10 @@ namespace LuaInterface
         const string kBoot = @"
 local marker, loader = ...
 local rawget, rawequal, getmetatable, type, error, tostring = rawget, rawequal, getmetatable, type, error, tostring
-local function check(a, ...)
-    if rawequal(a, marker) then error((...), 2) end
-    return a, ...
+local select = select
+local function check(...)
+    if rawequal((...), marker) then error((select(2, ...)), 2) end
+    return ...
 end
 local function wrap(f)
     return function(...) return check(f(...)) end

@@ -30,8 +30,11 @@ public class GameMgr : MonoBehaviour
             PcHelper.SetupResolution();
         }
 
+        gameObject.AddComponent<VersionHelper>();
         gameObject.AddComponent<TimerMgr>();
         gameObject.AddComponent<UpdateMgr>();
+        gameObject.AddComponent<BuglyMgr>();
+        AddPlatform();
 
         StartLua();
     }
@@ -49,6 +52,25 @@ public class GameMgr : MonoBehaviour
                 return true;
         }
         return false;
+    }
+
+    /// <summary>
+    /// The platform layer Application.platform calls for: PlatformPc on desktop.
+    /// </summary>
+    private void AddPlatform()
+    {
+        switch (Application.platform)
+        {
+            case RuntimePlatform.IPhonePlayer:
+                gameObject.AddComponent<PlatformIos>();
+                break;
+            case RuntimePlatform.Android:
+                gameObject.AddComponent<PlatformAndroid>();
+                break;
+            default:
+                gameObject.AddComponent<PlatformPc>();
+                break;
+        }
     }
 
     private void StartLua()

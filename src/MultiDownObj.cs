@@ -1,0 +1,6 @@
+/// <summary>
+/// One download of MultiDownMgr. Only its name is bound to Lua; no line of the project calls a member of it.
+/// </summary>
+public class MultiDownObj
+{
+}

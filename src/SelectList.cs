@@ -1,0 +1,7 @@
+using UnityEngine;
+/// <summary>
+/// A list with a selected item. Only its name is bound to Lua; no line of the project calls a member of it.
+/// </summary>
+public class SelectList : MonoBehaviour
+{
+}

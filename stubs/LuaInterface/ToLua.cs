@@ -18,6 +18,8 @@ namespace LuaInterface
         public static void Push(IntPtr L, float n) { LuaDLL.lua_pushnumber(L, n); }
         public static void Push(IntPtr L, double n) { LuaDLL.lua_pushnumber(L, n); }
         public static void Push(IntPtr L, string s) { LuaDLL.lua_pushstring(L, s); }
+        // An engine object converts to bool: without this overload Push would take that one.
+        public static void Push(IntPtr L, UnityEngine.Object o) { Push(L, (object)o); }
 
         public static void Push(IntPtr L, object o)
         {

@@ -33,6 +33,7 @@ public class GameMgr : MonoBehaviour
         gameObject.AddComponent<VersionHelper>();
         gameObject.AddComponent<TimerMgr>();
         gameObject.AddComponent<UpdateMgr>();
+        gameObject.AddComponent<ActionMgr>();
         gameObject.AddComponent<BuglyMgr>();
         AddPlatform();
 

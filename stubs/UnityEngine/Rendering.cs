@@ -1,5 +1,7 @@
 // Stand-in for the engine's rendering types. Nothing is rendered: a Material keeps the values set
-// on it, a Renderer keeps its fields.
+// on it (with its main texture's scale and offset), a Renderer keeps its fields, a LineRenderer its
+// points, RenderSettings the fog settings.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -16,6 +18,8 @@ namespace UnityEngine
         readonly Dictionary<string, Vector4> mVectors = new Dictionary<string, Vector4>();
 
         public Shader shader { get; set; }
+        public Vector2 mainTextureScale { get; set; } = new Vector2(1, 1);
+        public Vector2 mainTextureOffset { get; set; }
 
         public Material(Shader shader) { this.shader = shader; }
         public Material(Material source)
@@ -24,6 +28,8 @@ namespace UnityEngine
             mFloats = new Dictionary<string, float>(source.mFloats);
             mColors = new Dictionary<string, Color>(source.mColors);
             mVectors = new Dictionary<string, Vector4>(source.mVectors);
+            mainTextureScale = source.mainTextureScale;
+            mainTextureOffset = source.mainTextureOffset;
         }
 
         public void SetFloat(string name, float value) { mFloats[name] = value; }
@@ -50,5 +56,34 @@ namespace UnityEngine
             }
             set { mMaterial = value; }
         }
+    }
+
+    public class MeshRenderer : Renderer
+    {
+    }
+
+    public class LineRenderer : Renderer
+    {
+        Vector3[] mPositions = new Vector3[0];
+
+        /// <summary>Setting the count keeps the points that fit and adds points at the origin.</summary>
+        public int positionCount
+        {
+            get { return mPositions.Length; }
+            set { Array.Resize(ref mPositions, Math.Max(0, value)); }
+        }
+
+        public void SetPosition(int index, Vector3 position) { mPositions[index] = position; }
+        public Vector3 GetPosition(int index) { return mPositions[index]; }
+    }
+
+    public enum FogMode { Linear = 1 }
+
+    public static class RenderSettings
+    {
+        public static Color fogColor;
+        public static FogMode fogMode;
+        public static float fogStartDistance;
+        public static float fogEndDistance;
     }
 }

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.StandIn;
 using Xunit;
@@ -18,6 +19,9 @@ public abstract class GameTest : IDisposable
     protected GameTest()
     {
         Host.Reset();
+        // A new run of the program: PcHelper keeps what pc.json said in statics.
+        foreach (string f in new[] { "pcLuaDir", "pcInfo" })
+            typeof(PcHelper).GetField(f, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         Root = Path.Combine(Path.GetTempPath(), "gametest_" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(Root, "Assets", "StreamingAssets"));
         Directory.CreateDirectory(Path.Combine(Root, "Persistent"));

@@ -82,6 +82,8 @@ namespace LuaInterface
         }
 
         public void Push(object o) { ToLua.Push(state.L, o); }
+        // An engine object converts to bool: without this overload it would go to Lua as one.
+        public void Push(UnityEngine.Object o) { ToLua.Push(state.L, o); }
         public void Push(bool b) { Lua.PushBoolean(b); }
         public void Push(int n) { Lua.PushInteger(n); }
         public void Push(long n) { Lua.PushInteger(n); }

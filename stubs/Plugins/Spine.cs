@@ -2,6 +2,7 @@
 namespace Spine
 {
     public class TrackEntry { }
+    public class SkeletonData { }
     public class Event { }
 
     public class AnimationState
@@ -14,6 +15,8 @@ namespace Spine
 namespace Spine.Unity
 {
     public interface ISkeletonAnimation { }
+    public class SkeletonGraphic : UnityEngine.UI.MaskableGraphic { }
+    public class SkeletonDataAsset : UnityEngine.ScriptableObject { }
     public struct MeshGeneratorBuffers { }
 
     public delegate void UpdateBonesDelegate(ISkeletonAnimation animated);

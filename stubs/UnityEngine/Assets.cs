@@ -10,6 +10,7 @@
 //   Sprite       a PNG file, as a sprite over the whole texture at 100 pixels per unit
 //   TextAsset    any file: its bytes and its text
 //   Object       by the file's extension: .prefab GameObject, .wav AudioClip, .png Texture2D, else TextAsset
+// UnityEditor.AssetDatabase.LoadAssetAtPath loads an asset by its asset path.
 // A loaded asset is kept, so the same path and type give the same object until UnloadUnusedAssets.
 using System;
 using System.Collections.Generic;
@@ -61,13 +62,18 @@ namespace UnityEngine
             file = Path.GetFullPath(file);
             Object o;
             if (sLoaded.TryGetValue((file, type), out o)) return o;
-            o = Read(file, type);
-            if (o != null && !type.IsInstanceOfType(o)) o = null;
-            if (o != null)
-            {
-                o.name = Path.GetFileNameWithoutExtension(file);
-                sLoaded[(file, type)] = o;
-            }
+            o = ReadAsset(file, type);
+            if (o != null) sLoaded[(file, type)] = o;
+            return o;
+        }
+
+        /// <summary>A new asset of the type from the file, named after it; null when it is missing or of another type.</summary>
+        internal static Object ReadAsset(string file, Type type)
+        {
+            if (!File.Exists(file)) return null;
+            Object o = Read(file, type);
+            if (o == null || !type.IsInstanceOfType(o)) return null;
+            o.name = Path.GetFileNameWithoutExtension(file);
             return o;
         }
 
@@ -109,6 +115,18 @@ namespace UnityEngine
             int w = (b[16] << 24) | (b[17] << 16) | (b[18] << 8) | b[19];
             int h = (b[20] << 24) | (b[21] << 16) | (b[22] << 8) | b[23];
             return new Texture2D(w, h);
+        }
+    }
+}
+
+namespace UnityEditor
+{
+    public static class AssetDatabase
+    {
+        /// <summary>The asset at an asset path ("Assets/..."), or null.</summary>
+        public static UnityEngine.Object LoadAssetAtPath(string assetPath, Type type)
+        {
+            return UnityEngine.AssetFiles.Load(UnityEngine.AssetFiles.FullPath(assetPath), type);
         }
     }
 }

@@ -1,4 +1,6 @@
-// Stand-in for the engine's audio types. No sound is played.
+// Stand-in for the engine's audio types. No sound is played: an AudioSource keeps its state and
+// plays its clip in time (unscaled, as audio is), so a clip that does not loop stops playing once
+// its length has passed. AudioSettings keeps its configuration.
 using System;
 
 namespace UnityEngine
@@ -37,6 +39,67 @@ namespace UnityEngine
                 pos += 8 + size + (size & 1);
             }
             return clip;
+        }
+    }
+
+    public class AudioBehaviour : Behaviour
+    {
+    }
+
+    public sealed class AudioSource : AudioBehaviour
+    {
+        float mPlayed;      // seconds played before mSince
+        float mSince;
+        bool mPlaying, mPaused;
+
+        public AudioClip clip { get; set; }
+        public bool loop { get; set; }
+        public bool isPlaying { get { return mPlaying && clip != null && (loop || Played < clip.length); } }
+        float Played { get { return mPlayed + (mPlaying ? Time.unscaledTime - mSince : 0f); } }
+
+        /// <summary>Starts the clip from its beginning, or goes on from where Pause left it.</summary>
+        public void Play()
+        {
+            if (!mPaused) mPlayed = 0f;
+            mPaused = false;
+            mPlaying = true;
+            mSince = Time.unscaledTime;
+        }
+
+        public void Pause()
+        {
+            if (!isPlaying) return;
+            mPlayed = Played;
+            mPlaying = false;
+            mPaused = true;
+        }
+
+        public void Stop()
+        {
+            mPlaying = mPaused = false;
+            mPlayed = 0f;
+        }
+    }
+
+    public enum AudioSpeakerMode { Stereo = 2 }
+
+    public struct AudioConfiguration
+    {
+        public AudioSpeakerMode speakerMode;
+    }
+
+    public static class AudioSettings
+    {
+        static AudioConfiguration sConfig;
+
+        public static AudioConfiguration GetConfiguration() { return sConfig; }
+
+        /// <summary>Applies the configuration: the output restarts, so the sources that are playing stop.</summary>
+        public static bool Reset(AudioConfiguration config)
+        {
+            sConfig = config;
+            foreach (AudioSource s in Object.FindObjectsOfType<AudioSource>()) s.Stop();
+            return true;
         }
     }
 }

@@ -118,7 +118,8 @@ namespace UnityEngine
             if (obj is GameObject go)
             {
                 foreach (Transform t in go.transform.mChildren.ToArray()) DestroyNow(t.gameObject);
-                foreach (Component c in go.mComponents.ToArray()) DestroyComponent(c);
+                // By index: a component added from an OnDestroy here goes with the object too.
+                for (int i = 0; i < go.mComponents.Count; i++) DestroyComponent(go.mComponents[i]);
                 if (go.transform.parent != null) go.transform.parent.mChildren.Remove(go.transform);
                 go.mDestroyed = true;
                 sObjects.Remove(go);

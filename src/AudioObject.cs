@@ -31,7 +31,7 @@ public class AudioObject : ObjectBase
             LogUtil.E("Error: AudioManager.Instance.AudioPrefab == null");
             return;
         }
-        _go = Instantiate(prefab) as GameObject;
+        _go = Object.Instantiate(prefab) as GameObject;
         _go.transform.parent = AudioMgr.Instance.AudioParent.transform;
     }
 
@@ -129,7 +129,7 @@ public class AudioObject : ObjectBase
         {
             _audioSource.clip = null;
         }
-        Destroy(_go);
+        Object.Destroy(_go);
         base.Destroy();
     }
 }

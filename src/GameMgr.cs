@@ -32,6 +32,8 @@ public class GameMgr : MonoBehaviour
 
         gameObject.AddComponent<TimerMgr>();
         gameObject.AddComponent<UpdateMgr>();
+        gameObject.AddComponent<ResourceMgr>();
+        gameObject.AddComponent<AudioMgr>();
 
         StartLua();
     }

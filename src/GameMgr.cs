@@ -33,6 +33,8 @@ public class GameMgr : MonoBehaviour
         gameObject.AddComponent<VersionHelper>();
         gameObject.AddComponent<TimerMgr>();
         gameObject.AddComponent<UpdateMgr>();
+        gameObject.AddComponent<ResourceMgr>();
+        gameObject.AddComponent<AudioMgr>();
         gameObject.AddComponent<ActionMgr>();
         gameObject.AddComponent<BuglyMgr>();
         AddPlatform();

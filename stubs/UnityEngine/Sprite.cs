@@ -20,3 +20,11 @@ namespace UnityEngine
         }
     }
 }
+
+// The engine's sprite helpers: the project names the namespace and calls nothing in it.
+namespace UnityEngine.Sprites
+{
+    public static class DataUtility
+    {
+    }
+}

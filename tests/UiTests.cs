@@ -348,7 +348,6 @@ public class UiTests : LuaTest
         child.transform.SetParent(world.transform);
         GameObject particles = new GameObject("particles");
         particles.AddComponent<ParticleSystem>();
-        particles.AddComponent<Renderer>();
         particles.transform.SetParent(child.transform);
         Host.RunFrames(1);
         Assert.True(ui.GetComponent<Canvas>().overrideSorting);

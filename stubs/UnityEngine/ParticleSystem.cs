@@ -1,7 +1,8 @@
-// Stand-in for the engine's ParticleSystem: nothing is simulated; its renderer is a sibling
-// component found with GetComponent<Renderer>().
+// Stand-in for the engine's ParticleSystem: nothing is simulated. As in the engine, it always has
+// its renderer beside it (found with GetComponent<Renderer>()).
 namespace UnityEngine
 {
+    [RequireComponent(typeof(Renderer))]
     public partial class ParticleSystem : Component
     {
     }

@@ -6,6 +6,9 @@ using DG.Tweening;
 /// </summary>
 public class AnimRectTransform : AnimBase
 {
+    /// <summary> LuaBinder binds its name; no line of the project uses a value of it. </summary>
+    public enum ERectTransform { }
+
     public RectTransform target;
     [SerializeField] private Vector2 _from;
     [SerializeField] private Vector2 _to;

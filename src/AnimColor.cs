@@ -1,0 +1,6 @@
+/// <summary>
+/// Tweens a colour. Only its name is bound to Lua; no line of the project calls a member of it.
+/// </summary>
+public abstract class AnimColor : AnimBase
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Plays several animations in a row. Only its name is bound to Lua; no line of the project calls a member of it.
+/// </summary>
+public abstract class AnimSequence : AnimBase
+{
+}

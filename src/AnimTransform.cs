@@ -1,0 +1,7 @@
+/// <summary>
+/// Tweens a transform. Only its name is bound to Lua; no line of the project calls a member of it.
+/// </summary>
+public abstract class AnimTransform : AnimBase
+{
+    public enum ETransform { }
+}

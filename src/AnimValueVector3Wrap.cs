@@ -1,0 +1,16 @@
+using System;
+using LuaInterface;
+
+/// <summary>
+/// Registers the engine object AnimValueVector3 for Lua, with no members bound.
+/// </summary>
+public class AnimValueVector3Wrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(AnimValueVector3), typeof(AnimValue));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
+		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Tweens a Vector4 value. Only its name is bound to Lua; no line of the project calls a member of it.
+/// </summary>
+public abstract class AnimValueVector4 : AnimValue
+{
+}

@@ -18,6 +18,8 @@ namespace LuaInterface
         public static void Push(IntPtr L, float n) { LuaDLL.lua_pushnumber(L, n); }
         public static void Push(IntPtr L, double n) { LuaDLL.lua_pushnumber(L, n); }
         public static void Push(IntPtr L, string s) { LuaDLL.lua_pushstring(L, s); }
+        // Without it an engine object would take the bool overload through its implicit conversion.
+        public static void Push(IntPtr L, UnityEngine.Object o) { Push(L, (object)o); }
 
         public static void Push(IntPtr L, object o)
         {

@@ -18,7 +18,7 @@ namespace LuaInterface
         public static void Push(IntPtr L, float n) { LuaDLL.lua_pushnumber(L, n); }
         public static void Push(IntPtr L, double n) { LuaDLL.lua_pushnumber(L, n); }
         public static void Push(IntPtr L, string s) { LuaDLL.lua_pushstring(L, s); }
-        // Without it an engine object would take the bool overload through its implicit conversion.
+        /// <summary>An engine object (nil when destroyed); without it the implicit bool conversion would win.</summary>
         public static void Push(IntPtr L, UnityEngine.Object o) { Push(L, (object)o); }
 
         public static void Push(IntPtr L, object o)
@@ -262,6 +262,14 @@ namespace LuaInterface
         public static Delegate CheckDelegate<T>(IntPtr L, int pos) where T : class
         {
             return (Delegate)CheckObject(L, pos, typeof(T));
+        }
+
+        /// <summary>The count values from pos on, as C# values (the params argument of a method).</summary>
+        public static object[] ToParamsObject(IntPtr L, int pos, int count)
+        {
+            object[] args = new object[Math.Max(0, count)];
+            for (int i = 0; i < args.Length; i++) args[i] = ToObject(L, pos + i);
+            return args;
         }
 
         public static byte[] CheckByteBuffer(IntPtr L, int pos) { return (byte[])CheckObject(L, pos, typeof(byte[])); }

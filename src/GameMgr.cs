@@ -36,6 +36,7 @@ public class GameMgr : MonoBehaviour
         gameObject.AddComponent<ResourceMgr>();
         gameObject.AddComponent<AudioMgr>();
         gameObject.AddComponent<ActionMgr>();
+        gameObject.AddComponent<InputMgr>();
         gameObject.AddComponent<BuglyMgr>();
         AddPlatform();
 

@@ -205,8 +205,20 @@ namespace DG.Tweening
     }
 }
 
+namespace DG.Tweening
+{
+    /// <summary>Named by LuaBinder only: the tweens here move linearly whatever the ease.</summary>
+    public enum Ease { Unset = 0, Linear = 1, InQuad = 2, OutQuad = 3, InOutQuad = 4 }
+
+    /// <summary>Named by LuaBinder only.</summary>
+    public class DOTweenAnimation : ABSAnimationComponent { }
+}
+
 namespace DG.Tweening.Core
 {
+    /// <summary>Named by LuaBinder only.</summary>
+    public abstract class ABSAnimationComponent : MonoBehaviour { }
+
     public delegate T DOGetter<out T>();
     public delegate void DOSetter<in T>(T pNewValue);
 

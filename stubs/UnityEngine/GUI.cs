@@ -1,7 +1,9 @@
 // Stand-in for the engine's immediate-mode GUI (GUI, GUIStyle). Nothing is drawn: each call is
 // recorded for the frame (read back through UnityEngine.StandIn.Host.GuiDrawn), and a Button
 // returns true in the frame the left mouse button is released inside its rectangle. Rectangles are
-// in GUI space (origin top left, y down); inside a scroll view they are offset by it.
+// in GUI space (origin top left, y down); inside a scroll view they are offset by it. Keyboard
+// focus is the text field under the mouse: text the host types (Host.TypeText) is added to it in
+// the next frame.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -36,12 +38,22 @@ namespace UnityEngine
 
         internal static readonly List<Item> sDrawn = new List<Item>();
         static readonly Stack<Vector2> sOffsets = new Stack<Vector2>();
+        internal static string sTyped = "";
+        static string sTyping = "";
         public static Color color = Color.white;
 
         internal static void BeginFrame()
         {
             sDrawn.Clear();
             sOffsets.Clear();
+            sTyping = sTyped;
+            sTyped = "";
+        }
+
+        static bool UnderMouse(Item item)
+        {
+            Vector3 m = Input.mousePosition;
+            return item.rect.Contains(new Vector2(m.x, Screen.height - m.y));
         }
 
         static Rect Place(Rect r)
@@ -60,15 +72,19 @@ namespace UnityEngine
         public static bool Button(Rect position, string text)
         {
             Item item = Record("Button", position, text);
-            Vector3 m = Input.mousePosition;
-            return Input.GetMouseButtonUp(0) && item.rect.Contains(new Vector2(m.x, Screen.height - m.y));
+            return Input.GetMouseButtonUp(0) && UnderMouse(item);
         }
 
         public static void Label(Rect position, string text, GUIStyle style) { Record("Label", position, text, null, 0, style); }
 
         public static string TextField(Rect position, string text)
         {
-            Record("TextField", position, text);
+            Item item = Record("TextField", position, text);
+            if (sTyping.Length > 0 && UnderMouse(item))
+            {
+                item.text = text += sTyping;
+                sTyping = "";
+            }
             return text;
         }
 

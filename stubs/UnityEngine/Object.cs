@@ -88,7 +88,10 @@ namespace UnityEngine
                 foreach (Component c in go.mComponents)
                     if (type.IsInstanceOfType(c) && !(c is Behaviour b && !b.enabled)) list.Add(c);
             }
-            return list.ToArray();
+            // An array of the type asked for, so callers can cast it ("as GameObject[]").
+            Object[] found = (Object[])Array.CreateInstance(type, list.Count);
+            list.CopyTo(found);
+            return found;
         }
     }
 

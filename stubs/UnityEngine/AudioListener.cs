@@ -1,0 +1,8 @@
+// Stand-in for the engine's AudioListener: the component that hears the scene. Nothing is heard;
+// it only marks its GameObject.
+namespace UnityEngine
+{
+    public sealed class AudioListener : Behaviour
+    {
+    }
+}

@@ -64,6 +64,7 @@ public class DebugDraw : MonoBehaviour, IDragHandler
     private bool mIsSceneStop = false;
     private bool mIsStopLog = false;
     private bool mIsSwallow = true;
+    private bool mIsOpeningErr = false;
     public ELogType mCurrLogType = ELogType.DebugLog;
     public string mCurrBtn = "";
     private string mSearchStr = "";
@@ -769,11 +770,14 @@ public class DebugDraw : MonoBehaviour, IDragHandler
 
         DebugLog.Ins.HandleLog(condition, stackTrace, type);
 
-        if (type == DLogType.Error && mIsAutoShowErr)
+        // An error logged while opening (a failing Lua call) is kept but does not open it again.
+        if (type == DLogType.Error && mIsAutoShowErr && !mIsOpeningErr)
         {
+            mIsOpeningErr = true;
             mIsShowLog = true;
             ClickButton(kBtn_DebugLog);
             DebugLog.Ins.ShowError();
+            mIsOpeningErr = false;
         }
 
         if (mCurrLogType == ELogType.DebugLog)

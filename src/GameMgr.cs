@@ -32,6 +32,7 @@ public class GameMgr : MonoBehaviour
 
         gameObject.AddComponent<TimerMgr>();
         gameObject.AddComponent<UpdateMgr>();
+        gameObject.AddComponent<DebugDraw>();
 
         StartLua();
     }

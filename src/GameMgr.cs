@@ -39,6 +39,7 @@ public class GameMgr : MonoBehaviour
         gameObject.AddComponent<InputMgr>();
         gameObject.AddComponent<BuglyMgr>();
         AddPlatform();
+        gameObject.AddComponent<DebugDraw>();
 
         StartLua();
     }

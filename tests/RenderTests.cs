@@ -173,10 +173,9 @@ public class RenderTests : LuaTest
         Host.RunFrames(700);
         float v = (float)cnt.GetValue(loading);
         Assert.True(v >= 98 && v < 98.2f, v.ToString());
-        GUI.Item bg = Host.GuiDrawn.Single(i => i.kind == "DrawTexture");
-        Assert.Equal("debug_bg", bg.texture.name);
-        Assert.Equal(new Rect(0, 0, 960, 540), bg.rect);
-        Assert.Equal(new Color(0, 0, 0, 0.7f), bg.color);
+        // The debug overlay, open on the start's error, draws the same texture in its own colour.
+        Assert.Contains(Host.GuiDrawn, i => i.kind == "DrawTexture" && i.texture.name == "debug_bg"
+            && i.rect == new Rect(0, 0, 960, 540) && i.color == new Color(0, 0, 0, 0.7f));
         Assert.Equal(new Rect(144, 440, 672, 0), Host.GuiDrawn.Single(i => i.kind == "HorizontalScrollbar").rect);
 
         loading.Finish();

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using dataconfig;
@@ -27,7 +28,8 @@ public class VersionTests : GameTest
         foreach (string f in cached) WriteFile(Path.Combine(Persistent, f), "x");
         WriteFile(Path.Combine(Persistent, "other/keep.txt"), "x");
         new GameObject("v").AddComponent<VersionHelper>().ClearPersistAll();
-        Assert.Equal(new[] { "other" }, Directory.GetFileSystemEntries(Persistent).Select(Path.GetFileName));
+        // The debug overlay keeps its settings there too.
+        Assert.Equal(new[] { "PlayerPrefs.txt", "other" }, Directory.GetFileSystemEntries(Persistent).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
     }
 
     [Fact]

@@ -84,6 +84,7 @@ public class GameMgr : MonoBehaviour
         // Scripts, for require too, are lua/<name>.lua, with dots in the name as folders.
         luaState.loader = name => PcHelper.GetBytes("lua/" + name.Replace('.', '/') + ".lua");
         luaState.Start();
+        LuaBinder.Bind(luaState);
         DelegateFactory.Init();
         try
         {

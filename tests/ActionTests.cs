@@ -102,9 +102,7 @@ public class ActionTests : LuaTest
                 ActionMgr.Instance:AddAction(a)
                 noTarget = pcall(function() ActionMgr.Instance:AddAction(SearchToActionExt.New()) end)
             end
-            function Main() end",
-            ActionMgrWrap.Register, SearchToActionExtWrap.Register, MyMonoTrackerWrap.Register,
-            BaseActionWrap.Register, ObjectBaseWrap.Register, MyObjectTrackerWrap.Register);
+            function Main() end");
         GameObject go = new GameObject("walker");
         GameMgr.CallLuaFunction("Go", go);
         Assert.DoesNotContain(Logs, l => l.StartsWith("Error"));

@@ -168,7 +168,7 @@ public class AudioTests : LuaTest
     [Fact]
     public void LuaPlaysSoundsAndMusicThroughTheWraps()
     {
-        StartLua("function Main() end", AudioMgrWrap.Register, ResourceMgrWrap.Register);
+        StartLua("function Main() end");
         Lua.DoString("AudioMgr.Instance:PlaySound('" + A + "')\n"
             + "AudioMgr.Instance:PlayBGMAsync('" + B + "', false, function() done = true end)");
         Assert.Null(Eval("done"));

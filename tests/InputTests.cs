@@ -194,7 +194,7 @@ public class InputTests : LuaTest
     public void LuaRegistersAddsAndDeletesTapHandlersAndRegOnTapNeedsAFunction()
     {
         World();
-        StartLua("function Main() end", InputRootWrap.Register, InputMgrWrap.Register, ContinuousGestureEventPhaseWrap.Register);
+        StartLua("function Main() end");
         Lua.DoString(@"
             InputMgr.Instance:RegOnTap(function(pos, go) tapx = pos.x; tapbox = go ~= nil end)
             n = 0

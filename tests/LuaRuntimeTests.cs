@@ -11,7 +11,7 @@ public class LuaRuntimeTests : LuaTest
     [Fact]
     public void CNetResFieldsReadAndSetAndBadCtorRaisesCatchableError()
     {
-        StartLua("function Main() end", CNetResWrap.Register);
+        StartLua("function Main() end");
         Lua.DoString(@"
             r = CNetRes.New()
             r.buff = 'a\0b\255'
@@ -52,7 +52,7 @@ public class LuaRuntimeTests : LuaTest
     [Fact]
     public void CodecFramesAndDecodesPayloadsAndReportsCutFrames()
     {
-        StartLua("function Main() end", CNetResWrap.Register, CodecWrap.Register);
+        StartLua("function Main() end");
         byte[] a = Payload(3, new byte[] { 1, 2 }), b = Payload(9, new byte[] { 7 });
         byte[] both = Codec.Encode(a).Concat(Codec.Encode(b)).ToArray();
         Assert.Equal(new byte[] { 0, 0, 0, (byte)a.Length }, both.Take(4).ToArray());
@@ -82,7 +82,7 @@ public class LuaRuntimeTests : LuaTest
     [Fact]
     public void ConstAndEnumWrapsReadSetAndRefuse()
     {
-        StartLua("function Main() end", ConstWrap.Register, ContinuousGestureEventPhaseWrap.Register);
+        StartLua("function Main() end");
         Const.UseAssetBundle = false;
         Lua.DoString(@"
             before = Const.UseAssetBundle

@@ -1,5 +1,5 @@
-// Shared start for the tests that run Lua: GameMgr starts with the lua/main.lua the test writes,
-// and the wraps a test names are registered the way LuaBinder.Bind registers them.
+// Shared start for the tests that run Lua: GameMgr starts with the lua/main.lua the test writes;
+// LuaBinder.Bind has registered every wrap by then.
 using System;
 using System.IO;
 using LuaInterface;
@@ -9,14 +9,10 @@ public abstract class LuaTest : GameTest
     protected LuaState Lua { get { return GameMgr.Instance.luaState; } }
 
     /// <summary>Writes lua/main.lua under the streaming assets and starts the program.</summary>
-    protected GameMgr StartLua(string mainLua, params Action<LuaState>[] wraps)
+    protected GameMgr StartLua(string mainLua)
     {
         WriteFile(Path.Combine(Streaming, "lua", "main.lua"), mainLua);
-        GameMgr mgr = StartGame();
-        Lua.BeginModule(null);
-        foreach (Action<LuaState> register in wraps) register(Lua);
-        Lua.EndModule();
-        return mgr;
+        return StartGame();
     }
 
     /// <summary>Runs a chunk and returns the global result it sets.</summary>

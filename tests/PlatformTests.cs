@@ -95,10 +95,7 @@ public class PlatformTests : LuaTest
                 later = Utils.VersionCompare('1.2.9', '1.2.10')
                 missing = Utils.GetBytes('none.bin')
             end
-            function Main() end",
-            PlatformAndroidWrap.Register, PlatformIosWrap.Register, PlatformPcWrap.Register, BuglyMgrWrap.Register,
-            UtilsWrap.Register, ZipHelperWrap.Register, PlatformBaseWrap.Register,
-            ProtobufDataConfig_ProtobufDataConfigMgrWrap.Register);
+            function Main() end");
         GameMgr.CallLuaFunction("Run", GameMgr.Instance.GetComponent<PlatformPc>(), GameMgr.Instance.GetComponent<BuglyMgr>());
         Assert.DoesNotContain(Logs, l => l.StartsWith("Error"));
         Assert.Equal(true, Eval("noNative"));

@@ -12,14 +12,6 @@ public class RenderTests : LuaTest
 {
     class PlainGraphic : MaskableGraphic { }
 
-    static void RegisterCropper(LuaState L)
-    {
-        ImageCropperWrap.Register(L);
-        L.BeginModule("ImageCropper");
-        ImageCropper_SettingsWrap.Register(L);
-        L.EndModule();
-    }
-
     [Fact]
     public void DissolvePushesItsValuesIntoTheGraphicsMaterialEveryFrame()
     {
@@ -124,7 +116,7 @@ public class RenderTests : LuaTest
             function Draw(nav)
                 nav.mFactor = 1
                 nav:SetPoints({ {x=0,y=0,z=0}, {x=3,y=0,z=0}, {x=3,y=4,z=0} })
-            end", NavLineWrap.Register);
+            end");
         NavLine nav = new GameObject("nav").AddComponent<NavLine>();
         Lua.GetFunction("Draw").Call(nav);
         Host.RunFrames(2);
@@ -197,7 +189,7 @@ public class RenderTests : LuaTest
                 s.selectionInitialPaddingTop = 0.5
                 res = nil
                 helper:StartCrop(go, s, function(ok, orig, cropped) res, o, c = ok, orig, cropped end)
-            end", CropperHelperWrap.Register, RegisterCropper);
+            end");
         CropperHelper helper = new GameObject("helper").AddComponent<CropperHelper>();
         GameObject cropperGo = new GameObject("cropper", typeof(ImageCropper));
         LuaFunction crop = Lua.GetFunction("Crop");
@@ -222,7 +214,7 @@ public class RenderTests : LuaTest
     [Fact]
     public void CropperSettingsFieldsReadAndSetFromLuaAndBadCtorRaises()
     {
-        StartLua("function Main() end", RegisterCropper);
+        StartLua("function Main() end");
         Lua.DoString(@"
             s = ImageCropper.Settings.New()
             s.ovalSelection = true

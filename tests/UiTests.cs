@@ -361,7 +361,7 @@ public class UiTests : LuaTest
     public void LuaRollsANumberAndSetsACircleFill()
     {
         StartLua("done = 0 function Go(roll, circle) roll:Refresh('1000', true, function() done = done + 1 end) "
-            + "before = circle.fillPercent circle.fillPercent = 25 end", RollNumberWrap.Register, BaseImageWrap.Register, CircleImageWrap.Register);
+            + "before = circle.fillPercent circle.fillPercent = 25 end");
         RollNumber roll = Ui<Text>("gold").gameObject.AddComponent<RollNumber>();
         CircleImage circle = Ui<CircleImage>("circle");
         GameMgr.CallLuaFunction("Go", roll, circle);

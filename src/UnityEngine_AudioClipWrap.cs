@@ -1,0 +1,16 @@
+using System;
+using LuaInterface;
+
+/// <summary>
+/// Registers the engine object AudioClip for Lua, with no members bound.
+/// </summary>
+public class UnityEngine_AudioClipWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.AudioClip), typeof(UnityEngine.Object));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
+		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
+		L.EndClass();
+	}
+}

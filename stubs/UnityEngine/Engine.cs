@@ -295,6 +295,7 @@ namespace UnityEngine
             sFixedAccum = 0;
             Time.sTime = Time.sDeltaTime = Time.sRealtime = 0;
             Time.sFrameCount = 0;
+            Time.sClock.Restart();
             Time.timeScale = 1;
         }
     }

@@ -13,7 +13,9 @@ namespace UnityEngine
         public static float deltaTime { get { return sDeltaTime; } }
         public static float unscaledDeltaTime { get { return sUnscaledDeltaTime; } }
         public static float unscaledTime { get { return sRealtime; } }
-        public static float realtimeSinceStartup { get { return sRealtime; } }
+        /// <summary>Wall-clock seconds since the run started, as in the engine.</summary>
+        public static float realtimeSinceStartup { get { return (float)sClock.Elapsed.TotalSeconds; } }
+        internal static readonly System.Diagnostics.Stopwatch sClock = System.Diagnostics.Stopwatch.StartNew();
         public static int frameCount { get { return sFrameCount; } }
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float timeScale { get; set; } = 1f;

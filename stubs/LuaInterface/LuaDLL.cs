@@ -32,7 +32,6 @@ namespace LuaInterface
         }
 
         public static int lua_gettop(IntPtr L) { return Of(L).GetTop(); }
-        public static void lua_settop(IntPtr L, int top) { Of(L).SetTop(top); }
         public static void lua_pushnil(IntPtr L) { Of(L).PushNil(); }
         public static void lua_pushboolean(IntPtr L, bool b) { Of(L).PushBoolean(b); }
         public static void lua_pushnumber(IntPtr L, double n) { Of(L).PushNumber(n); }
@@ -54,7 +53,6 @@ namespace LuaInterface
         }
         public static double lua_tonumber(IntPtr L, int idx) { return Of(L).ToNumber(idx); }
         public static long lua_tointeger(IntPtr L, int idx) { return Of(L).ToInteger(idx); }
-        public static bool lua_toboolean(IntPtr L, int idx) { return Of(L).ToBoolean(idx); }
         public static string lua_tostring(IntPtr L, int idx) { return Of(L).IsString(idx) ? Of(L).ToString(idx, false) : null; }
         public static bool lua_isnil(IntPtr L, int idx) { return Of(L).IsNil(idx); }
         public static LuaType lua_type(IntPtr L, int idx) { return Of(L).Type(idx); }

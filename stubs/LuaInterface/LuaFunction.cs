@@ -19,7 +19,6 @@ namespace LuaInterface
             this.state = state;
         }
 
-        public bool IsAlive { get { return mCount > 0; } }
         public LuaState GetLuaState() { return state; }
         internal void AddRef() { mCount++; }
 

@@ -69,7 +69,6 @@ return wrap, index, newindex, static_mt, traceback
         internal int markerRef, wrapRef, indexRef, newIndexRef, staticMtRef, tracebackRef, weakRefsRef, userdataRef;
         readonly Dictionary<Type, int> mMetas = new Dictionary<Type, int>();
         readonly Dictionary<Type, string> mPreloadTypes = new Dictionary<Type, string>();
-        readonly List<LuaFunction> mKeep = new List<LuaFunction>();
         readonly Dictionary<LuaCSFunction, KeraLua.LuaFunction> mNative = new Dictionary<LuaCSFunction, KeraLua.LuaFunction>();
         internal readonly Dictionary<int, LuaBaseRef> refs = new Dictionary<int, LuaBaseRef>();
         readonly Dictionary<(LuaFunction, LuaTable), LuaDelegate> mDelegates = new Dictionary<(LuaFunction, LuaTable), LuaDelegate>();

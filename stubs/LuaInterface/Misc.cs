@@ -27,7 +27,6 @@ namespace LuaInterface
     public static class Debugger
     {
         public static void Log(string msg, params object[] args) { UnityEngine.Debug.Log(Format(msg, args)); }
-        public static void LogWarning(string msg, params object[] args) { UnityEngine.Debug.LogWarning(Format(msg, args)); }
         public static void LogError(string msg, params object[] args) { UnityEngine.Debug.LogError(Format(msg, args)); }
         static string Format(string msg, object[] args) { return args == null || args.Length == 0 ? msg : string.Format(msg, args); }
     }

@@ -24,7 +24,6 @@ namespace UnityEngine
 
         /// <summary>The enabled cameras of active objects.</summary>
         public static Camera[] allCameras { get { return FindObjectsOfType<Camera>(); } }
-        public static int allCamerasCount { get { return allCameras.Length; } }
         /// <summary>The first enabled camera tagged MainCamera.</summary>
         public static Camera main { get { return allCameras.FirstOrDefault(c => c.CompareTag("MainCamera")); } }
 
@@ -47,12 +46,6 @@ namespace UnityEngine
             Vector2 e = HalfExtent(position.z);
             Vector3 l = new Vector3((position.x / pixelWidth * 2 - 1) * e.x, (position.y / pixelHeight * 2 - 1) * e.y, position.z);
             return transform.rotation * l + transform.position;
-        }
-
-        public Vector3 WorldToViewportPoint(Vector3 position)
-        {
-            Vector3 s = WorldToScreenPoint(position);
-            return new Vector3(s.x / pixelWidth, s.y / pixelHeight, s.z);
         }
     }
 }

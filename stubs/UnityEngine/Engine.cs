@@ -161,7 +161,6 @@ namespace UnityEngine
         internal static void Frame(float dt)
         {
             Time.sFrameCount++;
-            Time.sUnscaledDeltaTime = dt;
             Time.sRealtime += dt;
             Time.sDeltaTime = dt * Time.timeScale;
             Time.sTime += Time.sDeltaTime;

@@ -46,10 +46,7 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) { return sMouseDown[button]; }
         public static bool GetMouseButtonUp(int button) { return sMouseUp[button]; }
         public static Vector3 mousePosition { get { return sMouse; } }
-        public static bool anyKey { get { return sHeld.Count > 0 || sMouseHeld.Any(b => b); } }
-        public static bool multiTouchEnabled { get; set; } = true;
         public static int touchCount { get { return sTouches.Count; } }
-        public static Touch GetTouch(int index) { return sTouches.Values.ElementAt(index); }
         public static Touch[] touches { get { return sTouches.Values.ToArray(); } }
 
         internal static void Queue(Action a) { sPending.Add(a); }

@@ -21,7 +21,6 @@ namespace UnityEngine
         public HideFlags hideFlags;
 
         public virtual string name { get { return mName; } set { mName = value; } }
-        public int GetInstanceID() { return mId; }
 
         static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.mDestroyed; }
         public static implicit operator bool(Object o) { return !IsNull(o); }
@@ -35,11 +34,10 @@ namespace UnityEngine
         public override int GetHashCode() { return mId; }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
-        public static void Destroy(Object obj) { Destroy(obj, 0f); }
-        public static void Destroy(Object obj, float t)
+        public static void Destroy(Object obj)
         {
             if (IsNull(obj)) return;
-            Engine.ScheduleDestroy(obj, Time.time + t);
+            Engine.ScheduleDestroy(obj, Time.time);
         }
         public static void DestroyImmediate(Object obj)
         {
@@ -133,7 +131,6 @@ namespace UnityEngine
                 return p == null || p.gameObject.activeInHierarchy;
             }
         }
-        public bool isStatic { get; set; }
         public bool CompareTag(string t) { return tag == t; }
 
         public void SetActive(bool value)
@@ -164,11 +161,6 @@ namespace UnityEngine
         public Component GetComponent(Type type)
         {
             foreach (Component c in mComponents) if (!c.mDestroyed && type.IsInstanceOfType(c)) return c;
-            return null;
-        }
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in mComponents) if (!c.mDestroyed && c.GetType().Name == type) return c;
             return null;
         }
         public T[] GetComponents<T>() { return GetComponents(typeof(T)).Cast<T>().ToArray(); }
@@ -223,15 +215,6 @@ namespace UnityEngine
             }
             return null;
         }
-
-        public void SendMessage(string method, object value = null)
-        {
-            foreach (Component c in mComponents.ToArray())
-            {
-                MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (m != null) m.Invoke(c, m.GetParameters().Length == 0 ? null : new[] { value });
-            }
-        }
     }
 
     public class Component : Object
@@ -244,14 +227,12 @@ namespace UnityEngine
         public bool CompareTag(string t) { return mGameObject.tag == t; }
         public T GetComponent<T>() { return mGameObject.GetComponent<T>(); }
         public Component GetComponent(Type type) { return mGameObject.GetComponent(type); }
-        public Component GetComponent(string type) { return mGameObject.GetComponent(type); }
         public T[] GetComponents<T>() { return mGameObject.GetComponents<T>(); }
         public Component[] GetComponents(Type type) { return mGameObject.GetComponents(type); }
         public T GetComponentInChildren<T>() { return mGameObject.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>() { return mGameObject.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return mGameObject.GetComponentsInChildren<T>(includeInactive); }
         public T GetComponentInParent<T>() { return mGameObject.GetComponentInParent<T>(); }
-        public void SendMessage(string method, object value = null) { mGameObject.SendMessage(method, value); }
     }
 
     public class Behaviour : Component

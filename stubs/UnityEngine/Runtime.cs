@@ -7,11 +7,10 @@ namespace UnityEngine
 {
     public static class Time
     {
-        internal static float sTime, sDeltaTime, sUnscaledDeltaTime, sRealtime;
+        internal static float sTime, sDeltaTime, sRealtime;
         internal static int sFrameCount;
         public static float time { get { return sTime; } }
         public static float deltaTime { get { return sDeltaTime; } }
-        public static float unscaledDeltaTime { get { return sUnscaledDeltaTime; } }
         public static float unscaledTime { get { return sRealtime; } }
         /// <summary>Wall-clock seconds since the run started, as in the engine.</summary>
         public static float realtimeSinceStartup { get { return (float)sClock.Elapsed.TotalSeconds; } }
@@ -38,19 +37,13 @@ namespace UnityEngine
         public static string dataPath { get; internal set; } = "";
         public static string persistentDataPath { get; internal set; } = "";
         public static string streamingAssetsPath { get; internal set; } = "";
-        public static string temporaryCachePath { get { return persistentDataPath; } }
         public static RuntimePlatform platform { get; internal set; } = RuntimePlatform.LinuxPlayer;
         public static bool isPlaying { get { return true; } }
-        public static bool isEditor { get { return platform == RuntimePlatform.WindowsEditor || platform == RuntimePlatform.OSXEditor || platform == RuntimePlatform.LinuxEditor; } }
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
         public static string version { get; internal set; } = "1.0";
-        public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
 
         /// <summary>The URLs opened, in order; nothing is launched.</summary>
         internal static readonly List<string> sOpenedUrls = new List<string>();
         public static void OpenURL(string url) { sOpenedUrls.Add(url); }
-        public static void Quit() { }
 
         public static event LogCallback logMessageReceived;
         public static event LowMemoryCallback lowMemory;
@@ -76,8 +69,6 @@ namespace UnityEngine
         }
         public static void Log(object message) { Write(LogType.Log, Str(message)); }
         public static void LogFormat(string format, params object[] args) { Write(LogType.Log, string.Format(format, args)); }
-        public static void LogWarning(object message) { Write(LogType.Warning, Str(message)); }
-        public static void LogWarningFormat(string format, params object[] args) { Write(LogType.Warning, string.Format(format, args)); }
         public static void LogError(object message) { Write(LogType.Error, Str(message)); }
         public static void LogErrorFormat(string format, params object[] args) { Write(LogType.Error, string.Format(format, args)); }
         public static void LogException(Exception e)
@@ -97,7 +88,6 @@ namespace UnityEngine
         public static int width { get; internal set; } = 960;
         public static int height { get; internal set; } = 540;
         public static bool fullScreen { get; set; }
-        public static float dpi { get { return 96f; } }
         public static void SetResolution(int w, int h, bool full)
         {
             width = w;

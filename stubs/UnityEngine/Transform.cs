@@ -16,7 +16,6 @@ namespace UnityEngine
         internal Vector3 mLocalPosition;
         internal Quaternion mLocalRotation = Quaternion.identity;
         internal Vector3 mLocalScale = Vector3.one;
-        public bool hasChanged { get; set; }
 
         public Transform parent
         {
@@ -25,7 +24,6 @@ namespace UnityEngine
         }
         public Transform root { get { Transform t = this; while (t.parent != null) t = t.parent; return t; } }
         public int childCount { get { return mChildren.Count; } }
-        public Transform GetChild(int index) { return mChildren[index]; }
         public IEnumerator GetEnumerator() { return mChildren.ToArray().GetEnumerator(); }
 
         public void SetParent(Transform p) { SetParent(p, true); }
@@ -46,24 +44,8 @@ namespace UnityEngine
                 Vector3 ps = p != null ? p.lossyScale : Vector3.one;
                 localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
             }
-            hasChanged = true;
         }
         static float Div(float a, float b) { return b == 0 ? a : a / b; }
-
-        public int GetSiblingIndex() { return parent != null ? parent.mChildren.IndexOf(this) : 0; }
-        public void SetSiblingIndex(int i)
-        {
-            if (parent == null) return;
-            parent.mChildren.Remove(this);
-            parent.mChildren.Insert(Math.Max(0, Math.Min(i, parent.mChildren.Count)), this);
-        }
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
-        public bool IsChildOf(Transform p)
-        {
-            for (Transform t = this; t != null; t = t.parent) if (t == p) return true;
-            return false;
-        }
 
         public Transform Find(string n)
         {
@@ -77,11 +59,10 @@ namespace UnityEngine
             }
             return t;
         }
-        public Transform FindChild(string n) { return Find(n); }
 
-        public virtual Vector3 localPosition { get { return mLocalPosition; } set { mLocalPosition = value; hasChanged = true; } }
-        public Quaternion localRotation { get { return mLocalRotation; } set { mLocalRotation = value; hasChanged = true; } }
-        public Vector3 localScale { get { return mLocalScale; } set { mLocalScale = value; hasChanged = true; } }
+        public virtual Vector3 localPosition { get { return mLocalPosition; } set { mLocalPosition = value; } }
+        public Quaternion localRotation { get { return mLocalRotation; } set { mLocalRotation = value; } }
+        public Vector3 localScale { get { return mLocalScale; } set { mLocalScale = value; } }
         public Vector3 localEulerAngles { get { return mLocalRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 
         public Vector3 position
@@ -109,11 +90,6 @@ namespace UnityEngine
             Vector3 s = lossyScale, l = Quaternion.Inverse(rotation) * (p - position);
             return new Vector3(Div(l.x, s.x), Div(l.y, s.y), Div(l.z, s.z));
         }
-        public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-
-        public void Translate(Vector3 d) { Translate(d, Space.Self); }
-        public void Translate(Vector3 d, Space space) { position += space == Space.Self ? TransformDirection(d) : d; }
         public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
         public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
         public void Rotate(Vector3 euler, Space space)
@@ -151,19 +127,12 @@ namespace UnityEngine
         public Vector2 anchorMax = new Vector2(0.5f, 0.5f);
         public Vector2 pivot = new Vector2(0.5f, 0.5f);
         public Vector2 sizeDelta = new Vector2(100, 100);
-        public Vector2 offsetMin { get { return anchoredPosition - Vector2.Scale(sizeDelta, pivot); } }
-        public Vector2 offsetMax { get { return anchoredPosition + Vector2.Scale(sizeDelta, Vector2.one - pivot); } }
 
         /// <summary>Position of the pivot relative to the anchor reference point.</summary>
         public Vector2 anchoredPosition
         {
             get { return (Vector2)mLocalPosition - AnchorReference(); }
             set { Vector2 a = AnchorReference() + value; localPosition = new Vector3(a.x, a.y, mLocalPosition.z); }
-        }
-        public Vector3 anchoredPosition3D
-        {
-            get { Vector2 a = anchoredPosition; return new Vector3(a.x, a.y, mLocalPosition.z); }
-            set { anchoredPosition = value; localPosition = new Vector3(mLocalPosition.x, mLocalPosition.y, value.z); }
         }
 
         Rect ParentRect()
@@ -191,22 +160,6 @@ namespace UnityEngine
             }
         }
 
-        public void SetSizeWithCurrentAnchors(RectTransform.Axis axis, float size)
-        {
-            Rect pr = ParentRect();
-            if (axis == Axis.Horizontal) sizeDelta = new Vector2(size - (anchorMax.x - anchorMin.x) * pr.width, sizeDelta.y);
-            else sizeDelta = new Vector2(sizeDelta.x, size - (anchorMax.y - anchorMin.y) * pr.height);
-        }
 
-        public void GetWorldCorners(Vector3[] corners)
-        {
-            Rect r = rect;
-            corners[0] = TransformPoint(new Vector3(r.xMin, r.yMin));
-            corners[1] = TransformPoint(new Vector3(r.xMin, r.yMax));
-            corners[2] = TransformPoint(new Vector3(r.xMax, r.yMax));
-            corners[3] = TransformPoint(new Vector3(r.xMax, r.yMin));
-        }
-
-        public enum Axis { Horizontal = 0, Vertical = 1 }
     }
 }

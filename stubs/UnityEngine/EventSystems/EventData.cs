@@ -22,7 +22,6 @@ namespace UnityEngine.EventSystems
     {
         public Vector2 position;
         public Vector2 delta;
-        public Vector2 pressPosition;
 
         public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
     }
@@ -33,6 +32,5 @@ namespace UnityEngine.EventSystems
 
     public partial class EventSystem : UIBehaviour
     {
-        public static EventSystem current { get; set; }
     }
 }

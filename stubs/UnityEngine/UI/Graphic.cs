@@ -87,7 +87,6 @@ namespace UnityEngine.UI
         internal readonly List<UIVertex> mVerts = new List<UIVertex>();
         internal readonly List<int> mIndices = new List<int>();
 
-        public int currentVertCount { get { return mVerts.Count; } }
 
         public void Clear()
         {

@@ -12,7 +12,7 @@ public class ActionMgrWrap
 	{
 		L.BeginClass(typeof(ActionMgr), typeof(MonoBehaviour));
 		L.RegFunction("AddAction", new LuaCSFunction(ActionMgrWrap.AddAction));
-		L.RegFunction("__eq", new LuaCSFunction(ActionMgrWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.RegVar("Instance", new LuaCSFunction(ActionMgrWrap.get_Instance), null);
 		L.EndClass();
@@ -29,25 +29,6 @@ public class ActionMgrWrap
 			BaseAction action = (BaseAction)ToLua.CheckObject<BaseAction>(L, 2);
 			actionMgr.AddAction(action);
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			LuaDLL.lua_pushboolean(L, @object == object2);
-			result = 1;
 		}
 		catch (Exception e)
 		{

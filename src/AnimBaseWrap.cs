@@ -11,7 +11,7 @@ public class AnimBaseWrap
 		L.BeginClass(typeof(AnimBase), typeof(UnityEngine.MonoBehaviour));
 		L.RegFunction("GetTween", new LuaCSFunction(AnimBaseWrap.GetTween));
 		L.RegFunction("Play", new LuaCSFunction(AnimBaseWrap.Play));
-		L.RegFunction("__eq", new LuaCSFunction(AnimBaseWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.EndClass();
 	}
@@ -46,26 +46,6 @@ public class AnimBaseWrap
 			bool forward = LuaDLL.luaL_checkboolean(L, 2);
 			animBase.Play(forward);
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

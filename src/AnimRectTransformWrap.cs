@@ -11,7 +11,7 @@ public class AnimRectTransformWrap
 	{
 		L.BeginClass(typeof(AnimRectTransform), typeof(AnimBase));
 		L.RegFunction("ChangeValues", new LuaCSFunction(AnimRectTransformWrap.ChangeValues));
-		L.RegFunction("__eq", new LuaCSFunction(AnimRectTransformWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.RegVar("target", new LuaCSFunction(AnimRectTransformWrap.get_target), new LuaCSFunction(AnimRectTransformWrap.set_target));
 		L.EndClass();
@@ -30,26 +30,6 @@ public class AnimRectTransformWrap
 			float duration = (float)LuaDLL.luaL_checknumber(L, 4);
 			animRectTransform.ChangeValues(from, to, duration);
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

@@ -11,7 +11,7 @@ public class AnimTabButtonWrap
 		L.BeginClass(typeof(AnimTabButton), typeof(TabButton));
 		L.RegFunction("Initialize", new LuaCSFunction(AnimTabButtonWrap.Initialize));
 		L.RegFunction("OnSelect", new LuaCSFunction(AnimTabButtonWrap.OnSelect));
-		L.RegFunction("__eq", new LuaCSFunction(AnimTabButtonWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.EndClass();
 	}
@@ -47,26 +47,6 @@ public class AnimTabButtonWrap
 			int index = (int)LuaDLL.luaL_checknumber(L, 2);
 			animTabButton.OnSelect(index);
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

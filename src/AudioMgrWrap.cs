@@ -20,7 +20,7 @@ public class AudioMgrWrap
 		L.RegFunction("PlaySound", new LuaCSFunction(AudioMgrWrap.PlaySound));
 		L.RegFunction("ShrinkAudioObject", new LuaCSFunction(AudioMgrWrap.ShrinkAudioObject));
 		L.RegFunction("Clear", new LuaCSFunction(AudioMgrWrap.Clear));
-		L.RegFunction("__eq", new LuaCSFunction(AudioMgrWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.RegVar("Instance", new LuaCSFunction(AudioMgrWrap.get_Instance), null);
 		L.RegVar("AudioPrefab", new LuaCSFunction(AudioMgrWrap.get_AudioPrefab), null);
@@ -231,25 +231,6 @@ public class AudioMgrWrap
 			AudioMgr audioMgr = (AudioMgr)ToLua.CheckObject<AudioMgr>(L, 1);
 			audioMgr.Clear();
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			LuaDLL.lua_pushboolean(L, @object == object2);
-			result = 1;
 		}
 		catch (Exception e)
 		{

@@ -15,7 +15,7 @@ public class BaseImageWrap
 		L.RegFunction("CalculateLayoutInputHorizontal", new LuaCSFunction(BaseImageWrap.CalculateLayoutInputHorizontal));
 		L.RegFunction("CalculateLayoutInputVertical", new LuaCSFunction(BaseImageWrap.CalculateLayoutInputVertical));
 		L.RegFunction("IsRaycastLocationValid", new LuaCSFunction(BaseImageWrap.IsRaycastLocationValid));
-		L.RegFunction("__eq", new LuaCSFunction(BaseImageWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.RegVar("sprite", new LuaCSFunction(BaseImageWrap.get_sprite), new LuaCSFunction(BaseImageWrap.set_sprite));
 		L.RegVar("overrideSprite", new LuaCSFunction(BaseImageWrap.get_overrideSprite), new LuaCSFunction(BaseImageWrap.set_overrideSprite));
@@ -114,26 +114,6 @@ public class BaseImageWrap
 			Vector2 vector = ToLua.ToVector2(L, 2);
 			Camera eventCamera = (Camera)ToLua.CheckObject(L, 3, typeof(Camera));
 			bool flag = baseImage.IsRaycastLocationValid(vector, eventCamera);
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
 			LuaDLL.lua_pushboolean(L, flag);
 			result = 1;
 		}

@@ -12,7 +12,7 @@ public class BuglyMgrWrap
 		L.RegFunction("Init", new LuaCSFunction(BuglyMgrWrap.Init));
 		L.RegFunction("ReportCustomExp", new LuaCSFunction(BuglyMgrWrap.ReportCustomExp));
 		L.RegFunction("SetReportLuaExcetion", new LuaCSFunction(BuglyMgrWrap.SetReportLuaExcetion));
-		L.RegFunction("__eq", new LuaCSFunction(BuglyMgrWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.EndClass();
 	}
@@ -76,26 +76,6 @@ public class BuglyMgrWrap
 			BuglyMgr buglyMgr = (BuglyMgr)ToLua.CheckObject<BuglyMgr>(L, 1);
 			buglyMgr.SetReportLuaExcetion(LuaDLL.luaL_checkboolean(L, 2));
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

@@ -12,7 +12,7 @@ public class CropperHelperWrap
 	{
 		L.BeginClass(typeof(CropperHelper), typeof(MonoBehaviour));
 		L.RegFunction("StartCrop", new LuaCSFunction(CropperHelperWrap.StartCrop));
-		L.RegFunction("__eq", new LuaCSFunction(CropperHelperWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.RegVar("ovalSelection", new LuaCSFunction(CropperHelperWrap.get_ovalSelection), new LuaCSFunction(CropperHelperWrap.set_ovalSelection));
 		L.RegVar("autoZoom", new LuaCSFunction(CropperHelperWrap.get_autoZoom), new LuaCSFunction(CropperHelperWrap.set_autoZoom));
@@ -41,26 +41,6 @@ public class CropperHelperWrap
 			LuaFunction onResizePolicy = num >= 5 ? ToLua.CheckLuaFunction(L, 5) : null;
 			cropperHelper.StartCrop(cropperGo, settings, onShow, onResizePolicy);
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

@@ -11,7 +11,7 @@ public class LocaleTextWrap
 		L.BeginClass(typeof(LocaleText), typeof(MyMonoTracker));
 		L.RegFunction("UpdateText", new LuaCSFunction(LocaleTextWrap.UpdateText));
 		L.RegFunction("GetKey", new LuaCSFunction(LocaleTextWrap.GetKey));
-		L.RegFunction("__eq", new LuaCSFunction(LocaleTextWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.EndClass();
 	}
@@ -44,26 +44,6 @@ public class LocaleTextWrap
 			LocaleText localeText = (LocaleText)ToLua.CheckObject<LocaleText>(L, 1);
 			string key = localeText.GetKey();
 			LuaDLL.lua_pushstring(L, key);
-			result = 1;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
 			result = 1;
 		}
 		catch (Exception e)

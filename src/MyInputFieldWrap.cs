@@ -10,7 +10,7 @@ public class MyInputFieldWrap
 	{
 		L.BeginClass(typeof(MyInputField), typeof(UnityEngine.UI.InputField));
 		L.RegFunction("RefreshLabel", new LuaCSFunction(MyInputFieldWrap.RefreshLabel));
-		L.RegFunction("__eq", new LuaCSFunction(MyInputFieldWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.EndClass();
 	}
@@ -25,26 +25,6 @@ public class MyInputFieldWrap
 			MyInputField myInputField = (MyInputField)ToLua.CheckObject<MyInputField>(L, 1);
 			myInputField.RefreshLabel();
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

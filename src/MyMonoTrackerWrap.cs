@@ -12,7 +12,7 @@ public class MyMonoTrackerWrap
 	{
 		L.BeginClass(typeof(MyMonoTracker), typeof(MonoBehaviour));
 		L.RegFunction("GetCount", new LuaCSFunction(MyMonoTrackerWrap.GetCount));
-		L.RegFunction("__eq", new LuaCSFunction(MyMonoTrackerWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.EndClass();
 	}
@@ -27,25 +27,6 @@ public class MyMonoTrackerWrap
 			MyMonoTracker myMonoTracker = (MyMonoTracker)ToLua.CheckObject<MyMonoTracker>(L, 1);
 			uint count = myMonoTracker.GetCount();
 			LuaDLL.lua_pushinteger(L, count);
-			result = 1;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			LuaDLL.lua_pushboolean(L, @object == object2);
 			result = 1;
 		}
 		catch (Exception e)

@@ -11,7 +11,7 @@ public class NavLineWrap
 	{
 		L.BeginClass(typeof(NavLine), typeof(MonoBehaviour));
 		L.RegFunction("SetPoints", new LuaCSFunction(NavLineWrap.SetPoints));
-		L.RegFunction("__eq", new LuaCSFunction(NavLineWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.RegVar("mFactor", new LuaCSFunction(NavLineWrap.get_mFactor), new LuaCSFunction(NavLineWrap.set_mFactor));
 		L.RegVar("mSpeed", new LuaCSFunction(NavLineWrap.get_mSpeed), new LuaCSFunction(NavLineWrap.set_mSpeed));
@@ -30,26 +30,6 @@ public class NavLineWrap
 			Vector3[] pointArr = (Vector3[])ToLua.CheckObject(L, 2, typeof(Vector3[]));
 			navLine.SetPoints(pointArr);
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

@@ -14,7 +14,7 @@ public class PlatformBaseWrap
 		L.RegFunction("CancelFunc", new LuaCSFunction(PlatformBaseWrap.CancelFunc));
 		L.RegFunction("RegPersistFunc", new LuaCSFunction(PlatformBaseWrap.RegPersistFunc));
 		L.RegFunction("CancelPersistFunc", new LuaCSFunction(PlatformBaseWrap.CancelPersistFunc));
-		L.RegFunction("__eq", new LuaCSFunction(PlatformBaseWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.EndClass();
 	}
@@ -99,26 +99,6 @@ public class PlatformBaseWrap
 			PlatformBase platformBase = (PlatformBase)ToLua.CheckObject<PlatformBase>(L, 1);
 			platformBase.CancelPersistFunc(ToLua.CheckString(L, 2));
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

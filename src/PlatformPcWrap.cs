@@ -11,7 +11,7 @@ public class PlatformPcWrap
 		L.BeginClass(typeof(PlatformPc), typeof(PlatformBase));
 		L.RegFunction("ProcCmdOnWin", new LuaCSFunction(PlatformPcWrap.ProcCmdOnWin));
 		L.RegFunction("RevealInFinder", new LuaCSFunction(PlatformPcWrap.RevealInFinder));
-		L.RegFunction("__eq", new LuaCSFunction(PlatformPcWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.EndClass();
 	}
@@ -42,26 +42,6 @@ public class PlatformPcWrap
 			ToLua.CheckArgsCount(L, 1);
 			PlatformPc.RevealInFinder(ToLua.CheckString(L, 1));
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

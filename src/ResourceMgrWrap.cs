@@ -15,7 +15,7 @@ public class ResourceMgrWrap
 		L.RegFunction("LoadAssetAsync", new LuaCSFunction(ResourceMgrWrap.LoadAssetAsync));
 		L.RegFunction("AddReferenceToGameObject", new LuaCSFunction(ResourceMgrWrap.AddReferenceToGameObject));
 		L.RegFunction("UnloadAsset", new LuaCSFunction(ResourceMgrWrap.UnloadAsset));
-		L.RegFunction("__eq", new LuaCSFunction(ResourceMgrWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.RegVar("Instance", new LuaCSFunction(ResourceMgrWrap.get_Instance), null);
 		L.EndClass();
@@ -95,25 +95,6 @@ public class ResourceMgrWrap
 			ResourceMgr resourceMgr = (ResourceMgr)ToLua.CheckObject<ResourceMgr>(L, 1);
 			resourceMgr.UnloadAsset(ToLua.CheckString(L, 2));
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			LuaDLL.lua_pushboolean(L, @object == object2);
-			result = 1;
 		}
 		catch (Exception e)
 		{

@@ -11,7 +11,7 @@ public class RollNumberWrap
 		L.BeginClass(typeof(RollNumber), typeof(UnityEngine.MonoBehaviour));
 		L.RegFunction("SaveAppType", new LuaCSFunction(RollNumberWrap.SaveAppType));
 		L.RegFunction("Refresh", new LuaCSFunction(RollNumberWrap.Refresh));
-		L.RegFunction("__eq", new LuaCSFunction(RollNumberWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.EndClass();
 	}
@@ -84,26 +84,6 @@ public class RollNumberWrap
 			{
 				result = LuaDLL.luaL_throw(L, "invalid arguments to method: RollNumber.Refresh");
 			}
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

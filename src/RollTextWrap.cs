@@ -11,7 +11,7 @@ public class RollTextWrap
 		L.BeginClass(typeof(RollText), typeof(UnityEngine.MonoBehaviour));
 		L.RegFunction("SetTextValue", new LuaCSFunction(RollTextWrap.SetTextValue));
 		L.RegFunction("SetProgressTextValue", new LuaCSFunction(RollTextWrap.SetProgressTextValue));
-		L.RegFunction("__eq", new LuaCSFunction(RollTextWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.RegVar("isAnim", new LuaCSFunction(RollTextWrap.get_isAnim), new LuaCSFunction(RollTextWrap.set_isAnim));
 		L.RegVar("rolldeltaTime", new LuaCSFunction(RollTextWrap.get_rolldeltaTime), new LuaCSFunction(RollTextWrap.set_rolldeltaTime));
@@ -86,26 +86,6 @@ public class RollTextWrap
 			{
 				result = LuaDLL.luaL_throw(L, "invalid arguments to method: RollText.SetProgressTextValue");
 			}
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

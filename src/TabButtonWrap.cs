@@ -11,7 +11,7 @@ public class TabButtonWrap
 		L.BeginClass(typeof(TabButton), typeof(UnityEngine.MonoBehaviour));
 		L.RegFunction("Initialize", new LuaCSFunction(TabButtonWrap.Initialize));
 		L.RegFunction("OnSelect", new LuaCSFunction(TabButtonWrap.OnSelect));
-		L.RegFunction("__eq", new LuaCSFunction(TabButtonWrap.op_Equality));
+		L.RegFunction("__eq", new LuaCSFunction(ToLua.op_Equality));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.EndClass();
 	}
@@ -47,26 +47,6 @@ public class TabButtonWrap
 			int index = (int)LuaDLL.luaL_checknumber(L, 2);
 			tabButton.OnSelect(index);
 			result = 0;
-		}
-		catch (Exception e)
-		{
-			result = LuaDLL.toluaL_exception(L, e, null);
-		}
-		return result;
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int op_Equality(IntPtr L)
-	{
-		int result;
-		try
-		{
-			ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
-			bool flag = @object == object2;
-			LuaDLL.lua_pushboolean(L, flag);
-			result = 1;
 		}
 		catch (Exception e)
 		{

@@ -290,7 +290,7 @@ namespace LuaInterface
             return 1;
         }
 
-        /// <summary>__eq of the enum tables: the same value.</summary>
+        /// <summary>__eq: the same value, or for engine objects their ==, where a destroyed one equals another destroyed one.</summary>
         [MonoPInvokeCallback(typeof(LuaCSFunction))]
         public static int op_Equality(IntPtr L)
         {

@@ -166,6 +166,22 @@ public class AudioTests : LuaTest
     }
 
     [Fact]
+    public void LuaLoadsAssetsByTypeofSyncAndAsync()
+    {
+        StartLua(@"
+            function Main()
+                local clipType = typeof(UnityEngine.AudioClip)
+                clip = ResourceMgr.Instance:LoadAsset('" + A + @"', clipType)
+                ResourceMgr.Instance:LoadAssetAsync('" + B + @"', clipType, function(path, o) got = o end)
+                notClass = typeof({}) == nil and typeof('x') == nil
+            end");
+        Assert.Equal("a", ((AudioClip)Eval("clip")).name);
+        Assert.Equal(true, Eval("notClass"));
+        Host.RunFrames(1);
+        Assert.Equal("b", ((AudioClip)Eval("got")).name);
+    }
+
+    [Fact]
     public void LuaPlaysSoundsAndMusicThroughTheWraps()
     {
         StartLua("function Main() end");

@@ -113,6 +113,14 @@ public class CoreTests : GameTest
         look.from.position = new Vector3(0, 0, 5);
 
         Host.RunFrames(2);
+        // A script's bad vector is a Lua error that pcall catches, and the program goes on.
+        GameMgr.Instance.luaState.DoString(@"function TryRot(rot)
+            local ok, err = pcall(rot.RotToPos, rot, 'abc', 30)
+            assert(not ok and err:find('bad argument #2 %(table expected, got string%)'), err)
+            assert(not pcall(rot.RotToPos, rot, nil, 30))
+        end");
+        GameMgr.CallLuaFunction("TryRot", rot);
+        Assert.DoesNotContain(Logs, l => l.Contains("TryRot"));
         rot.RotToPos(new Vector3(10, 0, 0), 30);
         Assert.False(rot.isDone);
         Host.RunFrames(2);

@@ -110,6 +110,27 @@ return wrap, index, newindex, static_mt, traceback
             newIndexRef = lua.Ref(LuaRegistry.Index);
             indexRef = lua.Ref(LuaRegistry.Index);
             wrapRef = lua.Ref(LuaRegistry.Index);
+            PushCSFunction(TypeOf);
+            lua.SetGlobal("typeof");
+        }
+
+        /// <summary>typeof(class): the System.Type of a registered class table, or nil.</summary>
+        int TypeOf(IntPtr ptr)
+        {
+            Lua lua = LuaDLL.Of(ptr);
+            foreach (var kv in mMetas)
+            {
+                lua.RawGetInteger(LuaRegistry.Index, kv.Value);
+                bool same = lua.RawEqual(1, -1);
+                lua.Pop(1);
+                if (same)
+                {
+                    ToLua.Push(ptr, kv.Key);
+                    return 1;
+                }
+            }
+            lua.PushNil();
+            return 1;
         }
 
         int WeakTable(string mode)

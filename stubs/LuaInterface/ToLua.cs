@@ -212,6 +212,7 @@ namespace LuaInterface
 
         static float Field(Lua lua, int pos, string name)
         {
+            if (lua.Type(pos) != LuaType.Table) throw LuaDLL.ArgError(lua.Handle, pos, "table");
             pos = lua.AbsIndex(pos);
             lua.PushString(name);
             lua.RawGet(pos);

@@ -121,6 +121,7 @@ public class CircleImage : BaseImage
         float angle = Mathf.Atan2(d.x, d.y) * Mathf.Rad2Deg;
         if (angle < 0)
             angle += 360;
-        return m_Segements > 0 && angle <= 360f * DrawnSegements / m_Segements;
+        int count = DrawnSegements;
+        return count > 0 && angle <= 360f * count / m_Segements;
     }
 }

@@ -18,6 +18,7 @@ public class GameMgr : MonoBehaviour
     }
 
     internal LuaState luaState;
+    private bool mLuaClosed;
 
     private void Awake()
     {
@@ -103,6 +104,11 @@ public class GameMgr : MonoBehaviour
     /// </summary>
     public static void CallLuaFunction(string name, params object[] args)
     {
+        // At exit, once OnDestroy has closed Lua, the other components' last calls are dropped.
+        if ((object)_instance != null && _instance.mLuaClosed)
+        {
+            return;
+        }
         if (_instance == null || _instance.luaState == null)
         {
             LogUtil.E("--- GameMgr, no lua state for: {0}", name);
@@ -134,6 +140,7 @@ public class GameMgr : MonoBehaviour
         {
             luaState.Dispose();
             luaState = null;
+            mLuaClosed = true;
         }
     }
 }

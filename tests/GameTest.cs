@@ -19,9 +19,10 @@ public abstract class GameTest : IDisposable
     protected GameTest()
     {
         Host.Reset();
-        // A new run of the program: PcHelper keeps what pc.json said in statics.
+        // A new run of the program: PcHelper keeps what pc.json said in statics, GameMgr its instance.
         foreach (string f in new[] { "pcLuaDir", "pcInfo" })
             typeof(PcHelper).GetField(f, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        typeof(GameMgr).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         Root = Path.Combine(Path.GetTempPath(), "gametest_" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(Root, "Assets", "StreamingAssets"));
         Directory.CreateDirectory(Path.Combine(Root, "Persistent"));

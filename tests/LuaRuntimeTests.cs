@@ -153,6 +153,7 @@ public class LuaRuntimeTests : LuaTest
         string s = "abcdefghij";
         string t = s.Shuffle();
         Assert.Equal(s.OrderBy(c => c), t.OrderBy(c => c));
+        Assert.Contains(Enumerable.Range(0, 20), _ => s.Shuffle() != s);
         Assert.Equal("", "".Shuffle());
         Assert.Equal("x", "x".Shuffle());
     }
@@ -175,6 +176,8 @@ public class LuaRuntimeTests : LuaTest
     [Fact]
     public void GameMgrRunsMainRequiresModulesAndCallsGlobals()
     {
+        GameMgr.CallLuaFunction("Main");
+        Assert.Contains(Logs, l => l.StartsWith("Error") && l.Contains("no lua state for: Main"));
         WriteFile(Path.Combine(Persistent, "lua", "game", "util.lua"), "return { twice = function(n) return n * 2 end }");
         StartLua(@"
             local util = require 'game.util'
@@ -190,6 +193,12 @@ public class LuaRuntimeTests : LuaTest
         Host.RunFrames(2);
         Assert.Contains(Logs, l => l.StartsWith("Error") && l.Contains("Missing"));
         Assert.Contains(Logs, l => l.StartsWith("Error") && l.Contains("boom"));
+        // At exit the overlay's last call comes after Lua is closed, and is dropped without an error.
+        int errors = Logs.Count(l => l.StartsWith("Error"));
+        UnityEngine.Object.Destroy(GameMgr.Instance.gameObject);
+        Host.RunFrames(1);
+        Assert.Equal(errors, Logs.Count(l => l.StartsWith("Error")));
+        Assert.Null(GameMgr.Instance.luaState);
     }
 
     [Fact]

@@ -7,7 +7,8 @@ using Xunit;
 
 /// <summary>
 /// ResourceMgr in bundle mode: the program starts with Const.UseAssetBundle set, and the bundles
-/// "assets/res/ui" and "assets/res/hud" both depend on "assets/res/common".
+/// "assets/res/ui" and "assets/res/hud" both depend on "assets/res/common" unless a test writes
+/// another manifest before it starts.
 /// </summary>
 public class ResourceTests : GameTest
 {
@@ -23,7 +24,6 @@ public class ResourceTests : GameTest
         Bundle("assets/res/common", Atlas);
         Bundle("assets/res/prefabs/common", AudioFiles.PrefabPath);
         Bundle("AssetBundles", "assets/res/ui: assets/res/common", "assets/res/hud: assets/res/common");
-        StartGame();
     }
 
     public override void Dispose()
@@ -46,6 +46,7 @@ public class ResourceTests : GameTest
     [Fact]
     public void TheAudioPrefabComesFromItsBundleAndStaysOnTheParentsTracker()
     {
+        StartGame();
         GameObjectTracker tracker = AudioMgr.Instance.AudioParent.GetComponent<GameObjectTracker>();
         Assert.NotNull(AudioMgr.Instance.AudioPrefab);
         Assert.Equal(new Object[] { AudioMgr.Instance.AudioPrefab }, tracker.referenceAssets);
@@ -56,6 +57,7 @@ public class ResourceTests : GameTest
     [Fact]
     public void BundlesLoadWithTheirDependenciesAndUnloadOnceUnused()
     {
+        StartGame();
         ResourceMgr mgr = ResourceMgr.Instance;
         TextAsset panel = (TextAsset)mgr.LoadAsset(Panel, typeof(TextAsset));
         TextAsset atlas = (TextAsset)mgr.LoadAsset(Atlas, typeof(TextAsset));
@@ -81,8 +83,19 @@ public class ResourceTests : GameTest
     }
 
     [Fact]
+    public void ABundleSetWithoutDependenciesLoadsWithoutErrors()
+    {
+        Bundle("AssetBundles", "# no bundle depends on another");
+        StartGame();
+        Assert.Equal("panel.txt", ((TextAsset)ResourceMgr.Instance.LoadAsset(Panel, typeof(TextAsset))).text);
+        Assert.Equal("hud.txt", ((TextAsset)ResourceMgr.Instance.LoadAsset(Hud, typeof(TextAsset))).text);
+        Assert.DoesNotContain(Logs, l => l.StartsWith("Error") && l.Contains("AssetBundle"));
+    }
+
+    [Fact]
     public void AsyncLoadsOfOnePathShareOneLoadAndCallBackOnALaterFrame()
     {
+        StartGame();
         ResourceMgr mgr = ResourceMgr.Instance;
         var got = new List<(string, Object)>();
         mgr.LoadAssetAsync(Hud, typeof(TextAsset), (path, o) => got.Add((path, o)));

@@ -79,6 +79,9 @@ public class UiTests : LuaTest
         Assert.Equal(12, Host.MeshTriangles(circle).Count);
         Assert.False(circle.IsRaycastLocationValid(new Vector2(510, 270), null));
         Assert.True(circle.IsRaycastLocationValid(new Vector2(525, 270), null));
+        // Nothing is drawn at zero fill, so nothing takes a click, not even straight above the centre.
+        circle.fillPercent = 0;
+        Assert.False(circle.IsRaycastLocationValid(new Vector2(480, 315), null));
     }
 
     [Fact]
@@ -102,6 +105,9 @@ public class UiTests : LuaTest
         Assert.False(mask.IsRaycastLocationValid(new Vector2(480, 270), null));
         Assert.True(mask.IsRaycastLocationValid(new Vector2(100, 100), null));
         Assert.True(mask.IsTargetRectContainsScreenPoint(new Vector2(500, 280)));
+        mask.SetColor(Color.red);
+        Host.RunFrames(1);
+        Assert.Equal(new Color32(255, 0, 0, 255), Host.MeshVertices(mask)[0].color);
 
         // Two world units right are 108 pixels on the 960-wide screen of the 3D camera.
         target.position = new Vector3(2, 0, 0);

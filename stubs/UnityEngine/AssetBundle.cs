@@ -4,6 +4,8 @@
 //                                that file under the game folder, in the formats of Assets.cs
 //   <bundle>: <bundle> ...       in the manifest bundle, a bundle and the bundles it depends on
 //                                directly: LoadAsset("AssetBundleManifest", typeof(AssetBundleManifest))
+// The manifest bundle is named after its folder, as the engine names it after the build's output
+// folder; it holds its manifest even when no bundle has dependencies.
 // A file is open as one bundle at a time: LoadFromFile logs an error and gives null for a file that
 // is missing or already loaded. The assets a bundle gives are its own objects, the same for the same
 // path and type; Unload(true) destroys them. LoadAssetAsync's request is done on the next frame.
@@ -51,7 +53,8 @@ namespace UnityEngine
         {
             if (mFile == null) return null;
             if (type == typeof(AssetBundleManifest))
-                return name == "AssetBundleManifest" && mDeps.Count > 0 ? new AssetBundleManifest { mDeps = mDeps } : null;
+                return name == "AssetBundleManifest" && (mDeps.Count > 0 || this.name == Path.GetFileName(Path.GetDirectoryName(mFile)))
+                    ? new AssetBundleManifest { mDeps = mDeps } : null;
             string asset = mAssets.FirstOrDefault(a => string.Equals(a, name, StringComparison.OrdinalIgnoreCase));
             if (asset == null) return null;
             Object o;

@@ -1,7 +1,7 @@
 // Stand-in for the engine's UI graphics (Graphic, MaskableGraphic, VertexHelper, UIVertex). Nothing
-// is drawn: a graphic marked dirty (SetAllDirty, or being enabled) is rebuilt once before the
-// frame's rendering, its OnPopulateMesh filling a VertexHelper whose vertices and triangles are kept
-// (read back through UnityEngine.StandIn.Host.MeshVertices and MeshTriangles).
+// is drawn: a graphic marked dirty (SetAllDirty, a colour change, or being enabled) is rebuilt once
+// before the frame's rendering, its OnPopulateMesh filling a VertexHelper whose vertices and
+// triangles are kept (read back through UnityEngine.StandIn.Host.MeshVertices and MeshTriangles).
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
 
@@ -14,7 +14,14 @@ namespace UnityEngine.UI
         protected static Texture2D s_WhiteTexture = new Texture2D(4, 4);
         Material mMaterial;
         internal VertexHelper mMesh = new VertexHelper();
-        public Color color = Color.white;
+        Color mColor = Color.white;
+
+        /// <summary>The colour; a change marks the graphic for rebuild.</summary>
+        public Color color
+        {
+            get { return mColor; }
+            set { if (mColor != value) { mColor = value; SetAllDirty(); } }
+        }
 
         static Graphic()
         {

@@ -6,19 +6,9 @@ public class DebugAsset : DebugBase
 {
     private static DebugAsset _instance;
 
-    private DebugDraw mOwner = DebugDraw.Ins;
-
-    /// <summary>
-    /// One view per overlay, as DebugLog.
-    /// </summary>
     public static DebugAsset Ins
     {
-        get
-        {
-            if (_instance == null || _instance.mOwner != DebugDraw.Ins)
-                _instance = new DebugAsset();
-            return _instance;
-        }
+        get { return ForOverlay(ref _instance); }
     }
 
     public DebugAsset()

@@ -29,6 +29,19 @@ public abstract class DebugBase
 
     private Dictionary<string, CBtn> mBtnDict = new Dictionary<string, CBtn>();
 
+    // The overlay the view was made for.
+    private DebugDraw mOwner = DebugDraw.Ins;
+
+    /// <summary>
+    /// The view kept in instance: one per overlay, so a new DebugDraw gets new views.
+    /// </summary>
+    protected static T ForOverlay<T>(ref T instance) where T : DebugBase, new()
+    {
+        if (instance == null || instance.mOwner != DebugDraw.Ins)
+            instance = new T();
+        return instance;
+    }
+
     public DebugBase()
     {
         // Runs the virtual Init from the base constructor, before the subclass constructor body,

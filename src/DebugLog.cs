@@ -18,20 +18,11 @@ public class DebugLog : DebugBase
 
     private static DebugLog _instance;
 
-    private DebugDraw mOwner = DebugDraw.Ins;
     private List<LogMsg> mMsgList = new List<LogMsg>();
 
-    /// <summary>
-    /// One view per overlay: a new DebugDraw starts with an empty log.
-    /// </summary>
     public static DebugLog Ins
     {
-        get
-        {
-            if (_instance == null || _instance.mOwner != DebugDraw.Ins)
-                _instance = new DebugLog();
-            return _instance;
-        }
+        get { return ForOverlay(ref _instance); }
     }
 
     public DebugLog()

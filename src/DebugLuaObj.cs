@@ -6,19 +6,9 @@ public class DebugLuaObj : DebugBase
 {
     private static DebugLuaObj _instance;
 
-    private DebugDraw mOwner = DebugDraw.Ins;
-
-    /// <summary>
-    /// One view per overlay, as DebugLog.
-    /// </summary>
     public static DebugLuaObj Ins
     {
-        get
-        {
-            if (_instance == null || _instance.mOwner != DebugDraw.Ins)
-                _instance = new DebugLuaObj();
-            return _instance;
-        }
+        get { return ForOverlay(ref _instance); }
     }
 
     public DebugLuaObj()

@@ -5,19 +5,9 @@ public class DebugOther : DebugBase
 {
     private static DebugOther _instance;
 
-    private DebugDraw mOwner = DebugDraw.Ins;
-
-    /// <summary>
-    /// One view per overlay, as DebugLog.
-    /// </summary>
     public static DebugOther Ins
     {
-        get
-        {
-            if (_instance == null || _instance.mOwner != DebugDraw.Ins)
-                _instance = new DebugOther();
-            return _instance;
-        }
+        get { return ForOverlay(ref _instance); }
     }
 
     public DebugOther()

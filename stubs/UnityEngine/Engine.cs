@@ -269,8 +269,7 @@ namespace UnityEngine
                     t.mParentGo = null;
                 }
                 if (cc is Behaviour b) b.mAwoken = b.mStarted = b.mOnEnableCalled = false;
-                if (cc is MonoBehaviour mb)
-                    typeof(MonoBehaviour).GetField("mCoroutines", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mb, new List<Coroutine>());
+                if (cc is MonoBehaviour mb) mb.mCoroutines = new List<Coroutine>();
                 g.mComponents.Add(cc);
                 map[c] = cc;
             }

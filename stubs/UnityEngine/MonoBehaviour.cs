@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public class MonoBehaviour : Behaviour
     {
-        internal readonly List<Coroutine> mCoroutines = new List<Coroutine>();
+        internal List<Coroutine> mCoroutines = new List<Coroutine>();
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {

@@ -5,7 +5,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -14,7 +13,7 @@ namespace UnityEngine
     public class Object
     {
         static int sNextId = 1;
-        readonly int mId = sNextId++;
+        int mId = sNextId++;
         internal bool mDestroyed;
         internal bool mPendingDestroy;
         string mName = "";
@@ -69,7 +68,7 @@ namespace UnityEngine
         internal Object CloneRaw()
         {
             Object o = (Object)MemberwiseClone();
-            typeof(Object).GetField("mId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, sNextId++);
+            o.mId = sNextId++;
             return o;
         }
 

@@ -76,13 +76,13 @@ public class AsyncAction {
     /// AddAction calls nothing.
     /// </summary>
     public void Call(UnityEngine.Object obj) {
-        try {
-            for (int i = 0; i < _callbackList.Count; ++i) {
+        for (int i = 0; i < _callbackList.Count; ++i) {
+            try {
                 _callbackList[i](_path, obj);
+            } catch (Exception ex) {
+                LogUtil.E("--- AsyncAction call error, path: {0}\nmsg: {1}, stack: {2}", _path, ex.Message, ex.StackTrace);
             }
-            _callbackList.Clear();
-        } catch (Exception ex) {
-            LogUtil.E("--- AsyncAction call error, path: {0}\nmsg: {1}, stack: {2}", _path, ex.Message, ex.StackTrace);
         }
+        _callbackList.Clear();
     }
 }

@@ -80,7 +80,7 @@ public class AudioMgr : MonoBehaviour
             AudioObject ao = AudioObject.Create();
             ao._path = path;
             ao._audioClip = clip;
-            ao.Play(true);
+            ao.Play(loop);
             _playingList.Add(ao);
             if (fnc != null)
             {

@@ -147,15 +147,14 @@ public class DebugDraw : MonoBehaviour, IDragHandler
         });
         RegisterButton(kBtn_CharUp, "字体 ↑", "+", (key) =>
         {
-            // Nothing clamps the value, so repeated presses of "-" can reach zero or a negative
-            // size, and that size is then saved to PlayerPrefs.
             mCharH++;
             SetCharSize(mCharH);
             SetDirty();
         });
         RegisterButton(kBtn_CharDown, "字体 ↓", "-", (key) =>
         {
-            mCharH--;
+            // At least one pixel, so lines never overlap or vanish.
+            mCharH = Mathf.Max(1, mCharH - 1);
             SetCharSize(mCharH);
             SetDirty();
         });
@@ -492,9 +491,7 @@ public class DebugDraw : MonoBehaviour, IDragHandler
             }
         }
         string search_str = GUI.TextField(new Rect(mBtnW, mCurrY + mBtnH, mBtnW * 2, mBtnH), mSearchStr);
-        // Compares lengths only, so an edit that keeps the length, such as replacing one character
-        // with another, is not picked up.
-        if (search_str.Length != mSearchStr.Length)
+        if (search_str != mSearchStr)
         {
             // Stored in lower case, so search filters presumably compare against lower-case text.
             mSearchStr = search_str.ToLower();
@@ -579,8 +576,8 @@ public class DebugDraw : MonoBehaviour, IDragHandler
         }
         if (isPressKey)
         {
-            // Alt+R reloads Lua here, and further down, while the overlay is open, a plain R also
-            // runs a full GC in the same frame.
+            // While Alt is held the plain-key actions further down do not run, so Alt+R only
+            // reloads Lua.
             if (Input.GetKeyDown(KeyCode.Alpha1))
                 ClickButton(kBtn_ExecLua);
             else if (Input.GetKeyDown(KeyCode.S))
@@ -599,7 +596,7 @@ public class DebugDraw : MonoBehaviour, IDragHandler
                 Show();
         }
 
-        if (!mIsShowLog)
+        if (!mIsShowLog || isPressKey)
             return;
 
         if (Input.GetKeyDown(KeyCode.Alpha1))
@@ -660,17 +657,17 @@ public class DebugDraw : MonoBehaviour, IDragHandler
             if (Input.GetMouseButtonUp(0))
             {
                 mIsPressMouse = false;
-                // A zero position marks "no previous sample", so the first frame of a drag
-                // produces no jump.
+                // A zero position marks "no previous sample", and a zero delta drops the last one,
+                // so the first frame of a drag produces no jump.
                 _pointerEventData.position = Vector2.zero;
+                _pointerEventData.delta = Vector2.zero;
                 return;
             }
 
             if (Input.GetMouseButton(0) && mIsPressMouse)
             {
-                // Delta is kept from the previous frame when the position was reset, but it was
-                // cleared only on the reset path; a stationary finger gives a zero delta and no
-                // scroll.
+                // Delta is kept from the previous frame when the position was reset; a stationary
+                // finger gives a zero delta and no scroll.
                 if (_pointerEventData.position != Vector2.zero)
                 {
                     _pointerEventData.delta = (Vector2)Input.mousePosition - _pointerEventData.position;

@@ -25,6 +25,7 @@ public class DissolveAlphaEdgeAlpha : MonoBehaviour {
 			_mat.SetColor("_EdgeColor", _EdgeColor);
 			_mat.SetFloat("_EdgeWidth", _EdgeWidth);
 			_mat.SetFloat("_EdgeAlphaPower", _EdgeAlphaPower);
+			_mat.SetFloat("_BrightFactor", _BrightFactor);
 		}
 	}
 }

@@ -44,6 +44,8 @@ public class GameObjectTracker : MyMonoTracker
 
     public void Clear() {
         referenceAssets.Clear();
-        referencePaths.Clear();
+        if (referencePaths != null) {
+            referencePaths.Clear();
+        }
     }
 }

@@ -33,10 +33,12 @@ public class GuideMaskHelper : MonoBehaviour
         Vector3 temPos1 = _tarPos;
         Vector3 scrPo1 = _uiCam.WorldToScreenPoint(temPos1);
         RectTransform rt1 = _target.GetComponent<RectTransform>();
-        // Converts screen pixels into the CanvasScaler reference resolution. For example, x 960 on
-        // a 1920 wide screen with reference width 1280 gives 640.
-        float x = _refRes.x * scrPo1.x / Screen.width;
-        float y = _refRes.y * scrPo1.y / Screen.height;
+        // Converts screen pixels into the canvas's own size, which the CanvasScaler sets from its
+        // reference resolution and the screen. For example, x 960 on a 1920 wide screen with a
+        // canvas 1280 wide gives 640.
+        Vector2 canSize = _guideCanRect.rect.size;
+        float x = canSize.x * scrPo1.x / Screen.width;
+        float y = canSize.y * scrPo1.y / Screen.height;
         Vector2 pos1 = new Vector2(Mathf.Ceil(x),Mathf.Ceil(y)) + _offsetPos;
         // Uses the target's own rect size without screen scaling, plus the extra padding from
         // SetOffset.
@@ -45,8 +47,8 @@ public class GuideMaskHelper : MonoBehaviour
         _clickRect.sizeDelta = size1;
         //computer scale
         float lWidth = pos1.x - size1.x / 2;
-        float rWidth = _refRes.x - (pos1.x + size1.x/2);
-        float topHeight = _refRes.y - (pos1.y + size1.y/2);
+        float rWidth = canSize.x - (pos1.x + size1.x/2);
+        float topHeight = canSize.y - (pos1.y + size1.y/2);
         float buttomHeight = pos1.y - size1.y / 2;
         _topRect.sizeDelta = new Vector2(0, topHeight);
         _buttomRect.sizeDelta = new Vector2(0, buttomHeight);
@@ -55,7 +57,7 @@ public class GuideMaskHelper : MonoBehaviour
         _leftRect.anchoredPosition = new Vector2(0,pos1.y);
         _rightRect.anchoredPosition = new Vector2(0, pos1.y);
         //computer finger pos  
-        _finger.localPosition = new Vector3(pos1.x - _refRes.x/2, pos1.y - _refRes.y/2, 1);
+        _finger.localPosition = new Vector3(pos1.x - canSize.x/2, pos1.y - canSize.y/2, 1);
     }
 
     ///

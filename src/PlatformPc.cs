@@ -49,8 +49,8 @@ public class PlatformPc : PlatformBase
     {
         mFuncMap.Add("OpenUrl", OpenUrl);
         mFuncMap.Add("HideSplash", HideSplash);
-        mFuncMap.Add("ProgressTips", OpenUrl);
-        mFuncMap.Add("SetProgress", OpenUrl);
+        mFuncMap.Add("ProgressTips", ProgressTips);
+        mFuncMap.Add("SetProgress", SetProgress);
     }
 
     private string OpenUrl(string jsonMsg)
@@ -64,10 +64,12 @@ public class PlatformPc : PlatformBase
         return "{}";
     }
 
-    private void ProgressTips(string jsonMsg) {
+    private string ProgressTips(string jsonMsg) {
+        return "";
     }
 
-    private void SetProgress(string jsonMsg) {
+    private string SetProgress(string jsonMsg) {
+        return "";
     }
 
     /// <summary>

@@ -392,7 +392,9 @@ public class RollNumber : MonoBehaviour
 	{
 		if (_finishCallback != null)
 		{
+			_finishCallback.Dispose();
 			_finishCallback = null;
 		}
+		RemoveTween();
 	}
 }

@@ -55,6 +55,7 @@ public class RollText : MonoBehaviour {
 		}
 		if(showAnim == false)
 		{
+			rolling = false;
 			org_value = AimValue;
 			showText.text = GetFormatText(org_value);
             if (callback != null)
@@ -118,6 +119,7 @@ public class RollText : MonoBehaviour {
 
 	private void OnDestroy() {
 		if (finshCall != null) {
+			finshCall.Dispose();
 			finshCall = null;
 		}
 	}

@@ -29,7 +29,7 @@ public class RotHelper : MonoBehaviour {
             {
                 stepCnt += dt;
                 stepCnt = Mathf.Clamp(stepCnt, 0, 1.0f);
-                transform.localRotation = Quaternion.Lerp(q0, q1, stepCnt);
+                transform.rotation = Quaternion.Lerp(q0, q1, stepCnt);
                 if(stepCnt == 1)
                     isDone = true;
             }

@@ -4,7 +4,7 @@ using UnityEngine.AI;
 
 /// <summary>
 /// Pooled action that drives a NavMeshAgent on the target toward _pos; done once the agent is
-/// within stoppingDistance or the path turns partial.
+/// within stoppingDistance, the path turns partial or no path is found.
 /// </summary>
 public class SearchToActionExt : BaseAction
 {
@@ -59,8 +59,8 @@ public class SearchToActionExt : BaseAction
         _areaMask = layer;
         if (_navAgent != null)
         {
-            // Area mask is a bit set, so area index 3 gives mask 1 << 3 = 8. SetTarget later
-            // resets the mask to Walkable, overriding this.
+            // Area mask is a bit set, so area index 3 gives mask 1 << 3 = 8. A later SetTarget
+            // applies the same area.
             _navAgent.areaMask = 1 << NavMesh.GetAreaFromName(layer);
         }
     }
@@ -157,7 +157,7 @@ public class SearchToActionExt : BaseAction
     /// <param name="pos">目的地坐标</param>
     private void MoveToPos(Vector3 pos)
     {
-        // If the agent is off the mesh this only logs; SetDestination still runs.
+        // Off the mesh this logs, and with no path found the action stops once it has started.
         _navAgent.enabled = true;
         if (!_navAgent.isOnNavMesh)
         {
@@ -166,12 +166,14 @@ public class SearchToActionExt : BaseAction
         _navAgent.SetDestination(pos);
         // Requires SetTarget with a non-null target first, since _navAgent and _navPath are
         // created there.
-        _navAgent.CalculatePath(pos, _navPath);
+        bool found = _navAgent.CalculatePath(pos, _navPath);
         Vector3[] points = _navPath.corners;
         //创建寻路路线
         OnStartMove(points);
         // Set after the start callback so Update only begins checking once movement has started.
         _isDone = false;
+        if (!found)
+            StopMove();
 }
     /// <summary>
     /// 停止寻路,关闭寻路组件
@@ -239,8 +241,7 @@ public class SearchToActionExt : BaseAction
         _navAgent.acceleration = _acceleration;
         _navAgent.stoppingDistance = _stoppingDistance;
         //寻路区域
-		int wallLayer = NavMesh.GetAreaFromName("Walkable");
-		// Always Walkable here, replacing any mask from SetAreaMask.
+		int wallLayer = NavMesh.GetAreaFromName(_areaMask);
 		_navAgent.areaMask = Utils.BitLshift(1, wallLayer);
     }
     ///<summary>
@@ -284,6 +285,7 @@ public class SearchToActionExt : BaseAction
         _angularSpeed = 500f;
         _acceleration = 50f;
         _stoppingDistance = 0f;
+        _areaMask = "Walkable";
         if (_navPath != null)
             _navPath.ClearCorners();
         // The agent stays on the GameObject; only the reference is dropped.

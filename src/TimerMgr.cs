@@ -125,12 +125,12 @@ public class TimerMgr : MonoBehaviour
 
     private void FixedUpdateAdapter(float dt)
     {
-        foreach(var item in mTimerMap)
+        // A copy, since a callback may add or remove timers.
+        foreach(var item in new List<KeyValuePair<string, Timer>>(mTimerMap))
         {
             if(item.Value.Call(dt))
             {
-                // Removal is deferred because removing from mTimerMap while enumerating it would
-                // throw.
+                // Removal is deferred until every timer of this tick has been called.
                 mTempDelMap.Add(item.Key);
             }
         }

@@ -6,11 +6,12 @@ public class UIRotation : MyMonoTracker
     private float value = 0;
 
     private void Awake() {
-        // Step is fixed once, so spin speed follows frame rate.
         value = -Time.deltaTime * sp;
     }
 
     void Update() {
+        // The step follows each frame's time, so the spin speed is sp degrees a second.
+        value = -Time.deltaTime * sp;
         gameObject.transform.Rotate(0, 0, value);
     }
 }

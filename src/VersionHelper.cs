@@ -32,15 +32,18 @@ public class VersionHelper : MonoBehaviour
         PackDB packDB = null;
         try
         {
-            // If the bundled pack.db is missing or unreadable, packDB stays null and the failure
-            // is swallowed.
+            // If the bundled pack.db is missing or unreadable, packDB stays null: the failure is
+            // logged and there is nothing to check against.
             byte[] file1 = Utils.ReadStreamingAssets("pack.db");
             if (file1 != null)
                 packDB = ToObj<PackDB>(Utils.ReadFileEncryptBts(file1));
         }
-        catch (System.Exception)
+        catch (System.Exception e)
         {
+            LogUtil.E("--- VersionHelper, pack.db error:{0}", e.Message);
         }
+        if (packDB == null)
+            return;
 
         /*-----------------------------------------读包外的-pack.db--------------------------------------*/
         string localPathF = Path.Combine(Application.persistentDataPath, "pack.db").Replace("\\", "/");

@@ -54,6 +54,27 @@ public class ActionTests : LuaTest
     }
 
     [Fact]
+    public void SearchActionKeepsItsAreaAndStopsWhenNoPathIsFound()
+    {
+        StartLua(Callbacks);
+        GameObject go = new GameObject("walker");
+        SearchToActionExt action = SearchToActionExt.Create();
+        action.SetArgs(new Vector3(2, 0, 0), 10f, 0f, Lua.GetFunction("OnStop"), null, false);
+        action.SetAreaMask("Jump");
+        action.SetTarget(go);
+        Assert.Equal(4, go.GetComponent<NavMeshAgent>().areaMask);
+        // The stand-in's world is all Walkable, so the Jump area has no path.
+        ActionMgr.Instance.AddAction(action);
+        Assert.Equal(1L, Eval("stops"));
+        Host.RunFrames(2);
+        Assert.Equal(Vector3.zero, go.transform.position);
+        SearchToActionExt again = SearchToActionExt.Create();
+        Assert.Same(action, again);
+        again.SetTarget(go);
+        Assert.Equal(1, go.GetComponent<NavMeshAgent>().areaMask);
+    }
+
+    [Fact]
     public void StopMoveEndsEarlyAndCallsTheStopFunctionOnce()
     {
         StartLua(Callbacks);

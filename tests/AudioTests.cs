@@ -192,5 +192,8 @@ public class AudioTests : LuaTest
         Assert.Equal(true, Eval("done"));
         Assert.True(Playing("a").isPlaying);
         Assert.True(Playing("b").isPlaying);
+        // Music played without loop ends like a sound.
+        Host.RunSeconds(0.15f);
+        Assert.DoesNotContain(Sources(), s => s.isPlaying);
     }
 }

@@ -43,6 +43,15 @@ public class CoreTests : GameTest
         Assert.Equal(1, removed);
         Assert.Equal(1, timeout);
         Assert.True(slowed >= 2 && slowed <= 3);
+
+        // A callback may remove a timer and add another.
+        int added = 0;
+        string otherId = timers.AddTimer(1, () => { });
+        timers.SetTimeout(1, () => { timers.Remove(otherId); timers.AddTimer(1, () => added++); });
+        Host.RunSeconds(2.1f);
+        Assert.Null(timers.GetTimer(otherId));
+        Assert.Equal(1, added);
+        Assert.DoesNotContain(Logs, l => l.StartsWith("Exception"));
     }
 
     [Fact]
@@ -106,6 +115,9 @@ public class CoreTests : GameTest
         doomed._destroyTime = 0.5f;
         var spinner = new GameObject("spinner").AddComponent<UIRotation>();
         var rot = new GameObject("rot").AddComponent<RotHelper>();
+        Transform turned = new GameObject("turned").transform;
+        turned.rotation = Quaternion.Euler(0, 180, 0);
+        rot.transform.SetParent(turned, false);
         var look = new GameObject("look").AddComponent<LookAtTarget>();
         look.target = new GameObject("target").transform;
         look.target.position = new Vector3(0, 0, -10);

@@ -26,6 +26,8 @@ public class PlatformTests : LuaTest
         Assert.Equal("{}|true", Eval("got[1]"));
 
         pc.CallNativeFunc(null, "OpenUrl", "https://example.org/a");
+        pc.CallNativeFunc(null, "ProgressTips", "{\"tip\":\"a\"}");
+        pc.CallNativeFunc(null, "SetProgress", "{\"p\":5}");
         Assert.Equal(new[] { "https://example.org/a" }, Host.OpenedUrls);
 
         pc.CallNativeFunc(Rec, "NoSuchFunc");

@@ -145,7 +145,9 @@ public class UiTests : LuaTest
     {
         StartGame();
         CanvasScaler scaler = Ui<CanvasScaler>("guide");
-        scaler.referenceResolution = new Vector2(1280, 720);
+        // A 4:3 reference on the 16:9 screen: the scaler matching the width makes the canvas 1280x720.
+        scaler.referenceResolution = new Vector2(1280, 960);
+        ((RectTransform)scaler.transform).sizeDelta = new Vector2(1280, 720);
         var rects = new RectTransform[5];
         for (int i = 0; i < 5; i++) rects[i] = Ui<RectTransform>("mask" + i, scaler.transform);
         Transform finger = new GameObject("finger").transform;
@@ -158,7 +160,7 @@ public class UiTests : LuaTest
         Host.RunFrames(1);
         Assert.Equal(new Vector2(640, 360), rects[4].anchoredPosition);
 
-        // Half way up the camera's view is three quarters up the reference height.
+        // Half way up the camera's view is three quarters up the canvas height.
         target.position = new Vector3(0, 2.5f, 0);
         Host.RunFrames(1);
         Assert.Equal(new Vector2(640, 540), rects[4].anchoredPosition);
@@ -254,6 +256,13 @@ public class UiTests : LuaTest
         Assert.Equal("1,244", text.text);
         Host.RunFrames(36);
         Assert.Equal("1,334", text.text);
+        Assert.Equal(1L, Eval("n"));
+        // A value set without animation ends a running roll.
+        roll.SetTextValue(2000, true, Fn("cb"));
+        Host.RunFrames(4);
+        roll.SetTextValue(50, false);
+        Host.RunSeconds(1);
+        Assert.Equal("50", text.text);
         Assert.Equal(1L, Eval("n"));
 
         roll.SetProgressTextValue(30, 100, false);

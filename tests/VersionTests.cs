@@ -15,9 +15,15 @@ public class VersionTests : GameTest
         WriteFile(Path.Combine(Streaming, "pack.db"), "hidden");
         WriteFile(Path.Combine(Persistent, "pack.db"), "hidden");
         GameMgr mgr = StartGame();
-        Assert.Contains("Log: --- VersionHelper, Check error:pack.db cannot be read: no decoder for its hiding", Logs);
+        Assert.Contains("Error: --- VersionHelper, pack.db error:pack.db cannot be read: no decoder for its hiding", Logs);
         Assert.Null(mgr.GetComponent<VersionHelper>());
         Assert.True(File.Exists(Path.Combine(Persistent, "pack.db")));
+
+        // With no bundled pack.db there is nothing to check against.
+        File.Delete(Path.Combine(Streaming, "pack.db"));
+        Logs.Clear();
+        new GameObject("v").AddComponent<VersionHelper>();
+        Assert.DoesNotContain(Logs, l => l.Contains("VersionHelper"));
     }
 
     [Fact]

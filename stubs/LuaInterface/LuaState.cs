@@ -494,6 +494,8 @@ return wrap, index, newindex, static_mt, traceback
 
         internal void FreeRef(LuaBaseRef r)
         {
+            // After Dispose the state is closed and its values went with it.
+            if (!sStates.ContainsKey(L)) return;
             refs.Remove(r.reference);
             lua.RawGetInteger(LuaRegistry.Index, weakRefsRef);
             lua.RawGetInteger(LuaRegistry.Index, r.reference);

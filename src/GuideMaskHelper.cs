@@ -92,8 +92,8 @@ public class GuideMaskHelper : MonoBehaviour
         _finger = finger;
         _guideCanRect = guideCanRect;
 
-        // guideCanRect must carry a CanvasScaler, whose reference resolution defines every
-        // coordinate computed in LateUpdate.
+        // guideCanRect must carry a CanvasScaler. LateUpdate works in the canvas's own size,
+        // which that scaler sets from its reference resolution and the screen.
         CanvasScaler scaler = guideCanRect.GetComponent<CanvasScaler>();
         _refRes.x = scaler.referenceResolution.x;
         _refRes.y = scaler.referenceResolution.y;

@@ -45,18 +45,3 @@ public class MyMonoTracker : MonoBehaviour
 
     }
 }
-
-public class MyObjectTracker
-{
-    [System.Diagnostics.Conditional("DEBUG_TRACKER")]
-    private void AddTrace()
-    {
-
-    }
-
-    [System.Diagnostics.Conditional("DEBUG_TRACKER")]
-    private void MyOnDestroy()
-    {
-
-    }
-}

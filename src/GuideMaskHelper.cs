@@ -30,34 +30,33 @@ public class GuideMaskHelper : MonoBehaviour
 
         //computer anchorPos
         _tarPos = _target.position;
-        Vector3 temPos1 = _tarPos;
-        Vector3 scrPo1 = _uiCam.WorldToScreenPoint(temPos1);
-        RectTransform rt1 = _target.GetComponent<RectTransform>();
+        Vector3 screenPos = _uiCam.WorldToScreenPoint(_tarPos);
+        RectTransform targetRect = _target.GetComponent<RectTransform>();
         // Converts screen pixels into the canvas's own size, which the CanvasScaler sets from its
         // reference resolution and the screen. For example, x 960 on a 1920 wide screen with a
         // canvas 1280 wide gives 640.
         Vector2 canSize = _guideCanRect.rect.size;
-        float x = canSize.x * scrPo1.x / Screen.width;
-        float y = canSize.y * scrPo1.y / Screen.height;
-        Vector2 pos1 = new Vector2(Mathf.Ceil(x),Mathf.Ceil(y)) + _offsetPos;
+        float x = canSize.x * screenPos.x / Screen.width;
+        float y = canSize.y * screenPos.y / Screen.height;
+        Vector2 pos = new Vector2(Mathf.Ceil(x),Mathf.Ceil(y)) + _offsetPos;
         // Uses the target's own rect size without screen scaling, plus the extra padding from
         // SetOffset.
-        Vector2 size1 = new Vector2(Mathf.Ceil(rt1.rect.width), Mathf.Ceil(rt1.rect.height)) + _offsetSize;
-        _clickRect.anchoredPosition = pos1;
-        _clickRect.sizeDelta = size1;
+        Vector2 size = new Vector2(Mathf.Ceil(targetRect.rect.width), Mathf.Ceil(targetRect.rect.height)) + _offsetSize;
+        _clickRect.anchoredPosition = pos;
+        _clickRect.sizeDelta = size;
         //computer scale
-        float lWidth = pos1.x - size1.x / 2;
-        float rWidth = canSize.x - (pos1.x + size1.x/2);
-        float topHeight = canSize.y - (pos1.y + size1.y/2);
-        float buttomHeight = pos1.y - size1.y / 2;
+        float lWidth = pos.x - size.x / 2;
+        float rWidth = canSize.x - (pos.x + size.x/2);
+        float topHeight = canSize.y - (pos.y + size.y/2);
+        float buttomHeight = pos.y - size.y / 2;
         _topRect.sizeDelta = new Vector2(0, topHeight);
         _buttomRect.sizeDelta = new Vector2(0, buttomHeight);
-        _leftRect.sizeDelta = new Vector2(lWidth, size1.y);        
-        _rightRect.sizeDelta = new Vector2(rWidth, size1.y);
-        _leftRect.anchoredPosition = new Vector2(0,pos1.y);
-        _rightRect.anchoredPosition = new Vector2(0, pos1.y);
+        _leftRect.sizeDelta = new Vector2(lWidth, size.y);        
+        _rightRect.sizeDelta = new Vector2(rWidth, size.y);
+        _leftRect.anchoredPosition = new Vector2(0,pos.y);
+        _rightRect.anchoredPosition = new Vector2(0, pos.y);
         //computer finger pos  
-        _finger.localPosition = new Vector3(pos1.x - canSize.x/2, pos1.y - canSize.y/2, 1);
+        _finger.localPosition = new Vector3(pos.x - canSize.x/2, pos.y - canSize.y/2, 1);
     }
 
     ///

@@ -34,9 +34,9 @@ public class VersionHelper : MonoBehaviour
         {
             // If the bundled pack.db is missing or unreadable, packDB stays null: the failure is
             // logged and there is nothing to check against.
-            byte[] file1 = Utils.ReadStreamingAssets("pack.db");
-            if (file1 != null)
-                packDB = ToObj<PackDB>(Utils.ReadFileEncryptBts(file1));
+            byte[] packFile_In = Utils.ReadStreamingAssets("pack.db");
+            if (packFile_In != null)
+                packDB = ToObj<PackDB>(Utils.ReadFileEncryptBts(packFile_In));
         }
         catch (System.Exception e)
         {
@@ -46,14 +46,14 @@ public class VersionHelper : MonoBehaviour
             return;
 
         /*-----------------------------------------读包外的-pack.db--------------------------------------*/
-        string localPathF = Path.Combine(Application.persistentDataPath, "pack.db").Replace("\\", "/");
-        byte[] file2 = Utils.ReadAllBytesFromFile(localPathF);
-        if (file2 != null)
+        string localPackPath = Path.Combine(Application.persistentDataPath, "pack.db").Replace("\\", "/");
+        byte[] packFile_Dw = Utils.ReadAllBytesFromFile(localPackPath);
+        if (packFile_Dw != null)
         {
-            PackDB packDB_In = ToObj<PackDB>(Utils.ReadFileEncryptBts(file2));
+            PackDB packDB_Dw = ToObj<PackDB>(Utils.ReadFileEncryptBts(packFile_Dw));
             // If the cached pack.db is older than the bundled one, the cache is wiped before the
             // asset check.
-            bool isInnerBig = Utils.TimeCompare(packDB_In.PackAppTime, packDB.PackAppTime, "yyyyMMddTHHmmss");
+            bool isInnerBig = Utils.TimeCompare(packDB_Dw.PackAppTime, packDB.PackAppTime, "yyyyMMddTHHmmss");
             LogUtil.D("--- PackAppTime, isInnerBig: {0}", isInnerBig);
             if (isInnerBig)
                 ClearPersistAll();
@@ -61,11 +61,11 @@ public class VersionHelper : MonoBehaviour
 
         // Read after the pack.db check on purpose: ClearPersistAll deletes rummy.db, so the zip
         // branch then sees no cache and unpacks.
-        byte[] file3 = Utils.ReadAllBytesFromFile(Path.Combine(Application.persistentDataPath, "rummy.db").Replace("\\", "/"));
+        byte[] assetsFile_Dw = Utils.ReadAllBytesFromFile(Path.Combine(Application.persistentDataPath, "rummy.db").Replace("\\", "/"));
 
         if (!String.IsNullOrEmpty(packDB.ZipName))
         {
-            if (file3 == null) //有zip 无缓存
+            if (assetsFile_Dw == null) //有zip 无缓存
             {
                 LogUtil.D("--- 有 zip 无缓存");
                 UnzipRes(packDB.ZipName);
@@ -73,8 +73,8 @@ public class VersionHelper : MonoBehaviour
             else //有zip 有缓存
             {
                 LogUtil.D("--- 有 zip 有缓存");
-                AssetDB assetDB_In = ToObj<AssetDB>(file3);
-                bool isInnerBig = Utils.VersionCompare(assetDB_In.version, packDB.PackAppVersion);
+                AssetDB assetDB_Dw = ToObj<AssetDB>(assetsFile_Dw);
+                bool isInnerBig = Utils.VersionCompare(assetDB_Dw.version, packDB.PackAppVersion);
                 if (isInnerBig)
                 {
                     ClearPersistAll();
@@ -84,7 +84,7 @@ public class VersionHelper : MonoBehaviour
         }
         else
         {
-            if (file3 == null) //无zip 无缓存
+            if (assetsFile_Dw == null) //无zip 无缓存
             {
                 LogUtil.D("--- 无 zip 无缓存");
             }
@@ -93,7 +93,7 @@ public class VersionHelper : MonoBehaviour
                 LogUtil.D("--- 无 zip 有缓存");
                 byte[] file_In = Utils.ReadStreamingAssets("rummy.db");
                 AssetDB assetDB_In = ToObj<AssetDB>(file_In);
-                AssetDB assetDB_Dw = ToObj<AssetDB>(file3);
+                AssetDB assetDB_Dw = ToObj<AssetDB>(assetsFile_Dw);
                 // With no bundled zip, the downloaded rummy.db is compared against the copy in
                 // streaming assets.
                 bool isInnerBig = Utils.VersionCompare(assetDB_Dw.version, assetDB_In.version);

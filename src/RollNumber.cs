@@ -177,9 +177,9 @@ public class RollNumber : MonoBehaviour
 
 	private string GetFormatTextOfGold(ulong value)
 	{
-		ulong maxValue = 1000UL * _operationParam;
-		ulong maxValue1 = 100000UL * _operationParam;
-		ulong maxValue2 = 10000000UL * _operationParam;
+		ulong thousandValue = 1000UL * _operationParam;
+		ulong lakhValue = 100000UL * _operationParam;
+		ulong croreValue = 10000000UL * _operationParam;
 
 		// count assumes _operationParam is a power of ten, e.g. 100 gives 2. Values are then in
 		// hundredths, and 123456 shows as "1.23K".
@@ -194,19 +194,19 @@ public class RollNumber : MonoBehaviour
 		{
 			resultStr = "0";
 		}
-		else if (value > 0UL && value < maxValue)
+		else if (value > 0UL && value < thousandValue)
 		{
 			resultStr = KeepInteger(value, count);
 		}
-		else if (value >= maxValue && value < maxValue1)
+		else if (value >= thousandValue && value < lakhValue)
 		{
 			resultStr = KeepTwoDecimals(value, 3 + count) + "K";
 		}
-		else if (value >= maxValue1 && value < maxValue2)
+		else if (value >= lakhValue && value < croreValue)
 		{
 			resultStr = KeepTwoDecimals(value, 5 + count) + "L";
 		}
-		else if (value >= maxValue2)
+		else if (value >= croreValue)
 		{
 			resultStr = KeepTwoDecimals(value, 7 + count) + "Cr";
 		}
@@ -215,8 +215,8 @@ public class RollNumber : MonoBehaviour
 
 	private string GetFormatTextOfMoney(ulong value)
 	{
-		ulong maxValue = 100000UL * this._operationParam ;
-		ulong maxValue1 = 10000000UL * this._operationParam ;
+		ulong lakhValue = 100000UL * this._operationParam ;
+		ulong croreValue = 10000000UL * this._operationParam ;
 
 		int count = this._operationParam.ToString().Length - 1;
 
@@ -229,15 +229,15 @@ public class RollNumber : MonoBehaviour
 		{
 			resultStr = "0";
 		}
-		else if (value > 0UL && value < maxValue)
+		else if (value > 0UL && value < lakhValue)
 		{
 			resultStr = KeepTwoDecimals(value, count);
 		}
-		else if (value >= maxValue && value < maxValue1)
+		else if (value >= lakhValue && value < croreValue)
 		{
 			resultStr = KeepTwoDecimals(value, 5 + count) + "L";
 		}
-		else if (value >= maxValue1)
+		else if (value >= croreValue)
 		{
 			resultStr = KeepTwoDecimals(value, 7 + count) + "Cr";
 		}
@@ -342,10 +342,10 @@ public class RollNumber : MonoBehaviour
 		{
 			// The field is cleared before the call, so a Refresh made inside the callback can
 			// store a new callback without it being disposed here.
-			var tmp = _finishCallback;
+			var callback = _finishCallback;
 			_finishCallback = null;
-			tmp.Call();
-			tmp.Dispose();
+			callback.Call();
+			callback.Dispose();
 		}
 
 		RemoveTween();

@@ -71,7 +71,7 @@ public class RollText : MonoBehaviour {
 			{
 				
 				// e.g. 0 to 1000 with rollTimes 10 gives 100 per step, clamped to 25, so 40 steps.
-				deltaValue = (int)System.Math.Ceiling((float)(aim_value - org_value) / (float)rollTimes);
+				deltaValue = (int)System.Math.Ceiling((float)(aim_value - org_value) / rollTimes);
 
 				if(System.Math.Abs(deltaValue) > MaxDetlaValue)
 				{

@@ -37,7 +37,7 @@ public class DebugDraw : MonoBehaviour, IDragHandler
     public const string kBtn_Sdk = "kBtn_Sdk";
     public const string kBtn_CSharpGc = "kBtn_CSharpGc";
     public const string kBtn_FullGc = "kBtn_FullGc";
-    public const string kBtn_UnloadAb222 = "kBtn_UnloadAb222";
+    public const string kBtn_UnloadAb = "kBtn_UnloadAb";
     public const string kBtn_SceneObject = "kBtn_SceneObject";
     public const string kBtn_Other= "kBtn_Other";
     public const string kBtn_Swallow = "kBtn_Swallow";
@@ -227,7 +227,7 @@ public class DebugDraw : MonoBehaviour, IDragHandler
         {
             CallLuaAdapter("Debug_AllGc");
         });
-        RegisterButton(kBtn_UnloadAb222, "卸载AB", "U", (key) =>
+        RegisterButton(kBtn_UnloadAb, "卸载AB", "U", (key) =>
         {
             Debug.LogFormat("--- 卸载AB");
             Resources.UnloadUnusedAssets();
@@ -316,7 +316,7 @@ public class DebugDraw : MonoBehaviour, IDragHandler
             || clickBtn == kBtn_Swallow || clickBtn == kBtn_CharUp || clickBtn == kBtn_CharDown
             || clickBtn == kBtn_CSharpGc || clickBtn == kBtn_SceneStop
             || clickBtn == kBtn_FullGc || clickBtn == kBtn_ExecLua || clickBtn == kBtn_AutoShowErr
-            || clickBtn == kBtn_UnloadAb222
+            || clickBtn == kBtn_UnloadAb
             )
         {
             return;
@@ -562,19 +562,19 @@ public class DebugDraw : MonoBehaviour, IDragHandler
         GC.Collect();
     }
 
-    bool isPressKey = false;
+    bool isPressAlt = false;
     private void Hotkey()
     {
         // Tracks LeftAlt with its own flag, so the Alt combinations below work while it is held.
         if (Input.GetKeyDown(KeyCode.LeftAlt))
         {
-            isPressKey = true;
+            isPressAlt = true;
         }
         if (Input.GetKeyUp(KeyCode.LeftAlt))
         {
-            isPressKey = false;
+            isPressAlt = false;
         }
-        if (isPressKey)
+        if (isPressAlt)
         {
             // While Alt is held the plain-key actions further down do not run, so Alt+R only
             // reloads Lua.
@@ -596,7 +596,7 @@ public class DebugDraw : MonoBehaviour, IDragHandler
                 Show();
         }
 
-        if (!mIsShowLog || isPressKey)
+        if (!mIsShowLog || isPressAlt)
             return;
 
         if (Input.GetKeyDown(KeyCode.Alpha1))
@@ -626,7 +626,7 @@ public class DebugDraw : MonoBehaviour, IDragHandler
         else if (Input.GetKeyDown(KeyCode.Q))
             ClickButton(kBtn_CleanLog);
         else if (Input.GetKeyDown(KeyCode.U))
-            ClickButton(kBtn_UnloadAb222);
+            ClickButton(kBtn_UnloadAb);
 
         if (Input.GetKey(KeyCode.UpArrow))
             mScrollPos.y -= 20;

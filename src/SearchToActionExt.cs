@@ -93,9 +93,9 @@ public class SearchToActionExt : BaseAction
         nav.enabled = true;
         if (nav.isOnNavMesh)
         {
-            NavMeshPath NavPath = new NavMeshPath();
+            NavMeshPath navPath = new NavMeshPath();
             // True only when a path is found; a partial path can still return true.
-            bCanSearch = nav.CalculatePath(pos, NavPath);
+            bCanSearch = nav.CalculatePath(pos, navPath);
         }
         else
         {
@@ -133,16 +133,16 @@ public class SearchToActionExt : BaseAction
             return null;
         }
 
-        var pertNavmesh = new NavMeshPath();
+        var navPath = new NavMeshPath();
         // SetDestination starts movement, so the agent is stopped and disabled right after to
         // leave the object in place.
         navAgent.SetDestination(pos);
-        var foundPath = navAgent.CalculatePath(pos, pertNavmesh);
+        navAgent.CalculatePath(pos, navPath);
         // 暂停寻路动作
         navAgent.isStopped = true;
         navAgent.enabled = false;
         // Returns an empty array when no path was found.
-        return pertNavmesh.corners;
+        return navPath.corners;
     }
     /// <summary>
     /// 动作开始
@@ -241,8 +241,8 @@ public class SearchToActionExt : BaseAction
         _navAgent.acceleration = _acceleration;
         _navAgent.stoppingDistance = _stoppingDistance;
         //寻路区域
-		int wallLayer = NavMesh.GetAreaFromName(_areaMask);
-		_navAgent.areaMask = Utils.BitLshift(1, wallLayer);
+		int area = NavMesh.GetAreaFromName(_areaMask);
+		_navAgent.areaMask = Utils.BitLshift(1, area);
     }
     ///<summary>
     ///update

@@ -18,9 +18,8 @@ public class ResBinData {
         s_instance = null;
     }
 
-    private T SimpleRead<T>(string fineName) {
-        var ans = ProtobufDataConfig.ProtobufDataConfigMgr.ReadOneDataConfig<T>(fineName);
-        return ans;
+    private T SimpleRead<T>(string fileName) {
+        return ProtobufDataConfig.ProtobufDataConfigMgr.ReadOneDataConfig<T>(fileName);
     }
 
     #region 屏蔽字表

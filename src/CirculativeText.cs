@@ -100,18 +100,18 @@ public class CirculativeText : MonoBehaviour {
 				return;
 			}
 			if(textRectTrans != null) {
-				// tag is the direction, +1 or -1. Zero speed returned above, so there is no
+				// dir is the direction, +1 or -1. Zero speed returned above, so there is no
 				// division by zero.
-				float tag = speed / Mathf.Abs(speed);
+				float dir = speed / Mathf.Abs(speed);
 				tmpPos = textRectTrans.localPosition;
 				// Keep moving until the text passes limitX on the side it is heading towards.
-				if(tag < 0 && tmpPos.x >= tag * limitX || tag > 0 && tmpPos.x <= tag * limitX) {
+				if(dir < 0 && tmpPos.x >= dir * limitX || dir > 0 && tmpPos.x <= dir * limitX) {
 					tmpPos.x += speed;
 				}
 				else {
 					// Jump to the opposite side, 10 units past the limit, so the text re-enters
 					// from the far edge.
-					tmpPos.x = -tag * (limitX + 10);
+					tmpPos.x = -dir * (limitX + 10);
 				}
 				textRectTrans.localPosition = tmpPos;
 			}

@@ -22,13 +22,13 @@ public class PoolMgr : MonoBehaviour {
         }
     }
 
-    public void RcyObject(ObjectBase act) {
-        Type type = act.GetType();
+    public void RcyObject(ObjectBase obj) {
+        Type type = obj.GetType();
         if (_objectPool.ContainsKey(type)){
-            _objectPool[type].Enqueue(act);
+            _objectPool[type].Enqueue(obj);
         } else {
             Queue<ObjectBase> queue = new Queue<ObjectBase>();
-            queue.Enqueue(act);
+            queue.Enqueue(obj);
             _objectPool.Add(type, queue);
         }
     }
@@ -38,19 +38,19 @@ public class PoolMgr : MonoBehaviour {
     /// needs a public parameterless constructor.
     /// </summary>
     public ObjectBase GetObject(Type t) {
-        ObjectBase act = null;
+        ObjectBase obj = null;
         if (_objectPool.ContainsKey(t) && _objectPool[t].Count > 0) {
-            act = _objectPool[t].Dequeue();
+            obj = _objectPool[t].Dequeue();
         }else {
-            act = (ObjectBase)Activator.CreateInstance(t);
-            act.Init();
+            obj = (ObjectBase)Activator.CreateInstance(t);
+            obj.Init();
         }
-        return act;
+        return obj;
     }
 
     public T GetObject<T>() where T: ObjectBase {
-        ObjectBase act = this.GetObject(typeof(T));
-        return act as T;
+        ObjectBase obj = this.GetObject(typeof(T));
+        return obj as T;
     }
 
     //清除引用

@@ -376,8 +376,8 @@ public class DebugDraw : MonoBehaviour, IDragHandler
     {
         // A missing key reads as 0, so the default of 17 is kept until a positive size has been
         // saved.
-        int pmch = PlayerPrefs.GetInt(PrefKey_CharSize);
-        mCharH = pmch > 0 ? pmch : mCharH;
+        int savedCharH = PlayerPrefs.GetInt(PrefKey_CharSize);
+        mCharH = savedCharH > 0 ? savedCharH : mCharH;
         SetCharSize(mCharH);
     }
 

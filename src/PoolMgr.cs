@@ -49,8 +49,7 @@ public class PoolMgr : MonoBehaviour {
     }
 
     public T GetObject<T>() where T: ObjectBase {
-        ObjectBase obj = this.GetObject(typeof(T));
-        return obj as T;
+        return this.GetObject(typeof(T)) as T;
     }
 
     //清除引用

@@ -6,7 +6,7 @@ public class RollText : MonoBehaviour {
 
 	public bool isAnim = true;
 
-	private string temStr = "0";
+	private string zeroStr = "0";
 
 	private string totalStr = "";
 
@@ -111,10 +111,10 @@ public class RollText : MonoBehaviour {
 
 		if(value > 0)
 		{
-			// Zero and negative values show temStr.
+			// Zero and negative values show zeroStr.
 			return string.Format("{0:N0}", value) ;
 		}
-		return temStr;
+		return zeroStr;
 	}
 
 	private void OnDestroy() {
